@@ -16,7 +16,6 @@ using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using WindowsFormsApplication1.Model;
 using Newtonsoft.Json;
-using TopSdk.Request;
 using HtmlAgilityPack;
 using WindowsFormsApplication1.Entity;
 using System.Text.RegularExpressions;

@@ -22,15 +22,11 @@ using System.Threading;
 using System.Web;
 using System.Windows.Forms;
 using CCWin;
-using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using WindowsFormsApplication1.CaiJi;
-using WindowsFormsApplication1.Common;
-using WindowsFormsApplication1.com.taobao.api.response;
 using WindowsFormsApplication1.Entity;
 using WindowsFormsApplication1.FaSongZhuanHuan;
-using WindowsFormsApplication1.HTTP;
 using WindowsFormsApplication1.Model;
 
 

@@ -23,15 +23,11 @@ using System.Text;
 using System.Threading;
 using System.Web;
 using System.Windows.Forms;
-using TopSdk.Core;
-using TopSdk.Request;
 using WebSocketSharp;
 using WindowsFormsApplication1;
-using WindowsFormsApplication1.api;
 using WindowsFormsApplication1.CaiJi;
 using WindowsFormsApplication1.DaoGou;
 using WindowsFormsApplication1.Entity;
-using WindowsFormsApplication1.MeiRiJingXuan;
 using WindowsFormsApplication1.Model;
 using WindowsFormsApplication1.view;
 
