@@ -73,7 +73,7 @@ public class Stand : IDisposable
         foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             if (f.GetType().Name.Contains("MessageBox"))
             {
-                lock (Prompts) Prompts.Add(string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text)));
+                lock (Prompts) Prompts.Add((string)f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(f));
                 f.BeginInvoke(new Action(f.Close));
             }
     }
