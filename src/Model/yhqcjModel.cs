@@ -674,7 +674,7 @@ namespace WindowsFormsApplication1.Model
                 // Decodes the response as an image; a body that is not an image throws here, is
                 // caught, and no file is written.
                 bmp = new Bitmap(webResponse.GetResponseStream());//使用流来创建Image得资源
-                bmp.Save(source ?? "");//判断是否为空引用，不为空则保存图片
+                using (Stream fs = File.Create(source ?? "")) bmp.Save(fs, bmp.RawFormat);//判断是否为空引用，不为空则保存图片 (经文件流保存: Mono 的 libgdiplus 不认 "\\" 路径)
 
             }
             catch (Exception e)
@@ -769,7 +769,7 @@ namespace WindowsFormsApplication1.Model
                 webRequest.Timeout = 180000;       //设定上限为三分钟
                 webResponse = (HttpWebResponse)webRequest.GetResponse();//获取相应
                 bmp = new Bitmap(webResponse.GetResponseStream());//使用流来创建Image得资源
-                bmp.Save(source ?? "");//判断是否为空引用，不为空则保存图片
+                using (Stream fs = File.Create(source ?? "")) bmp.Save(fs, bmp.RawFormat);//判断是否为空引用，不为空则保存图片 (经文件流保存: Mono 的 libgdiplus 不认 "\\" 路径)
             }
             catch (Exception e)
             {

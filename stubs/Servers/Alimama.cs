@@ -103,7 +103,7 @@ static class Alimama
         var a = DateTime.TryParse(from, out var d1) ? d1.Date : today.AddDays(-30);
         var b = DateTime.TryParse(to, out var d2) ? d2.Date : today;
         string[] head = ["创建时间", "点击时间", "商品信息", "商品ID", "掌柜旺旺", "所属店铺", "商品数", "商品单价", "订单状态", "订单类型",
-            "收入比率", "分成比率", "付款金额", "效果预估", "预估收入", "结算金额", "结算时间", "佣金比率", "佣金金额", "补贴比率",
+            "收入比率", "分成比率", "付款金额", "效果预估", "结算金额", "预估收入", "结算时间", "佣金比率", "佣金金额", "补贴比率",
             "补贴金额", "补贴类型", "成交平台", "第三方服务来源", "订单编号", "类目名称", "来源媒体ID", "来源媒体名称", "广告位ID", "广告位名称"];
         var rows = acc == null ? [] : Cat.C.orders.Select(o =>
         {
@@ -114,7 +114,7 @@ static class Alimama
             bool done = o.status == "订单结算";
             return (t, new[] { t.ToString("yyyy-MM-dd HH:mm:ss"), t.AddMinutes(-5).ToString("yyyy-MM-dd HH:mm:ss"), i.title, i.id, i.nick, i.nick,
                 o.qty.ToString(), Cat.F2(i.zkPrice), o.status, "淘宝", Cat.F2(i.tkRate) + " %", "100.00 %", Cat.F2(pay), Cat.F2(fee),
-                Cat.F2(done ? fee : 0), Cat.F2(done ? pay : 0), done ? t.AddDays(3).ToString("yyyy-MM-dd HH:mm:ss") : "",
+                Cat.F2(done ? pay : 0), Cat.F2(done ? fee : 0), done ? t.AddDays(3).ToString("yyyy-MM-dd HH:mm:ss") : "",
                 Cat.F2(i.tkRate) + " %", Cat.F2(fee), "0.00 %", "0.00", "--", "无线", "--", o.no, i.category, pid[2], acc.mmNick, pid[3], o.adzone });
         }).Where(r => r.t.Date >= a && r.t.Date <= b).OrderByDescending(r => r.t).Select(r => r.Item2);
         return Files.Xls(head, rows);
@@ -123,13 +123,13 @@ static class Alimama
     // The affiliate coupon list (精选清单): alliance items with a live coupon, links carrying the pid.
     static byte[] Export(string pid)
     {
-        string[] head = ["商品id", "商品名称", "商品主图", "商品详情页链接地址", "店铺类型", "商品月销量", "商品价格(单位：元)", "卖家id",
-            "收入比率(%)", "券后价", "佣金", "卖家旺旺", "店铺名称", "商品类目", "优惠券id", "优惠券总量", "优惠券剩余量", "优惠券面额",
+        string[] head = ["商品id", "商品名称", "商品主图", "商品详情页链接地址", "商品类目", "商品月销量", "商品价格(单位：元)", "卖家id",
+            "收入比率(%)", "券后价", "佣金", "卖家旺旺", "店铺名称", "店铺类型", "优惠券id", "优惠券总量", "优惠券剩余量", "优惠券面额",
             "优惠券结束时间", "淘宝客链接", "优惠券链接", "商品优惠券推广链接"];
         var rows = pid == null ? [] : Cat.C.items.Where(i => i.inAlliance && i.Live).Select(i => new[] {
-            i.id, i.title, i.Pic, i.Url, i.nick.EndsWith("旗舰店") ? "天猫" : "淘宝", i.biz30day.ToString(), Cat.F(i.zkPrice),
+            i.id, i.title, i.Pic, i.Url, i.category, i.biz30day.ToString(), Cat.F(i.zkPrice),
             Cat.Num(i.nick).ToString(), Cat.F(i.tkRate), Cat.F(i.zkPrice - i.coupon.amount), Cat.F2(i.zkPrice * i.tkRate / 100), i.nick, i.nick,
-            i.category, i.coupon.activityId, (i.coupon.stock + i.biz30day).ToString(), i.coupon.stock.ToString(),
+            i.nick.EndsWith("旗舰店") ? "天猫" : "淘宝", i.coupon.activityId, (i.coupon.stock + i.biz30day).ToString(), i.coupon.stock.ToString(),
             $"满{Cat.F(i.coupon.startFee)}元减{Cat.F(i.coupon.amount)}元", DateTime.Today.AddDays(i.dayLeft).ToString("yyyy-MM-dd"),
             $"http://s.click.taobao.com/t/{i.id}/{pid}", i.CouponUrl, i.CouponUrl + "&pid=" + pid });
         return Files.Xls(head, rows);

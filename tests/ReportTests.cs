@@ -1,0 +1,115 @@
+// The order report and the affiliate coupon list (issue 8). Jet OLE DB cannot run under Mono, so
+// the tests read the downloaded sheet themselves and hand dingDan / lianMengShangPin the table that
+// query returns, through the form's delegate as getExcleMsg / getLianMengExcleMsg do.
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ExcelDataReader;
+using WindowsFormsApplication1.view;
+using Xunit;
+
+[Collection("program")]
+public class ReportTests
+{
+    readonly Stand s;
+    public ReportTests(Stand s)
+    {
+        this.s = s;
+        if (!s.On(() => s.Form.type)) s.On(() => s.Form.login("cookie2=stub-login-1; _tb_token_=tok1"));
+    }
+
+    // Sheet Page1 of data\name as Jet reads it (HDR=No): text columns F1..Fn, without the rows
+    // whose F1 is the first row's, as the program's SQL asks. The reader takes only BIFF in an OLE file.
+    static DataTable Sheet(string name)
+    {
+        byte[] b = File.ReadAllBytes(Path.Combine(Application.StartupPath, "data", name));
+        Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1 }, b.Take(8));
+        using (var r = ExcelReaderFactory.CreateBinaryReader(new MemoryStream(b)))
+        {
+            Assert.Equal("Page1", r.Name);
+            var dt = new DataTable();
+            for (int i = 1; i <= r.FieldCount; i++) dt.Columns.Add("F" + i);
+            string head = null;
+            while (r.Read())
+            {
+                var row = Enumerable.Range(0, r.FieldCount).Select(i => Convert.ToString(r.GetValue(i))).ToArray();
+                if (head == null) head = row[0]; else if (row[0] != head) dt.Rows.Add(row);
+            }
+            return dt;
+        }
+    }
+
+    void Hand(string method, DataTable dt)
+    {
+        var d = typeof(content).GetNestedType("AddDingDanDelegate", BindingFlags.NonPublic);
+        s.Form.Invoke(Delegate.CreateDelegate(d, s.Form, method), new object[] { dt });
+    }
+
+    void Run(string handler, object e = null)
+    {
+        s.Click(handler, e);
+        s.Form.threadTwo.Join(30000);
+    }
+
+    [Fact]
+    public void OrderReportDownloadsTheDatesAndCountsAndSums()
+    {
+        s.On(() => { s.Form.dateTimePicker2.Value = DateTime.Today.AddDays(-6); s.Form.dateTimePicker3.Value = DateTime.Today; });
+        s.Click("skinButton2_Click");
+        var dt = Sheet("订单报表.xls");
+        var rows = dt.Rows.Cast<DataRow>().ToList();
+        // the catalogue's orders 1-5 are from the last 7 days: 3 paid, 1 settled, 1 invalid
+        Assert.Equal(Enumerable.Range(1, 5).Select(i => "30000000000" + i), rows.Select(r => (string)r[24]).OrderBy(x => x));
+        s.On(() => s.Form.doubleBufferListView5.Items.Clear());
+        Hand("dingDan", dt);
+        Func<string, int, string> sum = (st, c) => rows.Where(r => (string)r[8] == st).Sum(r => double.Parse((string)r[c])).ToString();
+        var f = s.Form;
+        Assert.Equal(new[] { "5", "3", "1", "1", sum("订单付款", 13), sum("订单结算", 14) },
+            s.On(() => new[] { f.doubleBufferListView5.Items.Count + "", f.label66.Text, f.label65.Text, f.label67.Text, f.label68.Text, f.label64.Text }));
+        Assert.NotEqual("0", s.On(() => f.label68.Text));
+        Assert.Contains("女士纯棉短袖T恤", s.On(() => f.doubleBufferListView5.Items.Cast<ListViewItem>().First(i => i.SubItems[9].Text == "300000000001").SubItems[2].Text));
+    }
+
+    [Fact]
+    public void AffiliateListDownloadsFillsPreviewsSendsAndQueuesWithTheZonesPid()
+    {
+        var f = s.Form;
+        s.On(() => { f.cboTuiGuangWeiName.SelectedIndex = 1; f.radioButton2.Checked = true; f.checkBox5.Checked = false; f.checkBox8.Checked = false; });
+        string pid = s.On(() => f.tboTuiGuangWeiId.Text);
+        Assert.Equal("mm_12345678_111_2222", pid);
+        Run("skinButton3_Click");
+        var dt = Sheet("LMQD.xls");
+        // alliance items with a live coupon: 1, 2, 3, 5 and 7
+        Assert.Equal(5, dt.Rows.Count);
+        Assert.Contains(dt.Rows.Cast<DataRow>(), r => (string)r[1] == "氨基酸温和洁面乳120g" && ((string)r[21]).Contains(pid));
+        Run("skinButton4_Click");
+        Hand("lianMengShangPin", dt);
+        Assert.Equal(new[] { 5, 5 }, s.On(() => new[] { f.doubleBufferListView6.Items.Count, f.lianMeng.Count }));
+
+        s.On(() =>
+        {   // the user opens the tab (Mono's list view selects only once shown) and clicks the first row
+            for (Control c = f.doubleBufferListView6; c.Parent != null; c = c.Parent) if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            f.doubleBufferListView6.Items[0].Selected = true;
+        });
+        Run("doubleBufferListView6_MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        Assert.StartsWith((string)dt.Rows[0][1] + Environment.NewLine + "原价：", s.On(() => f.textBox44.Text));
+
+        bool connect = s.On(() => f.listView5.Items.Count) == 0;
+        if (connect) { s.Click("button12_Click"); Assert.True(Stand.Wait(() => s.On(() => f.listView5.Items.Count) > 0)); }
+        var groups = s.On(() => f.listView5.Items.Cast<ListViewItem>().Select(i => i.SubItems[1].Text).ToList());
+        Stand.Get("/robot/log?clear=1");
+        Run("lianMengYouJian_ItemClicked", new ToolStripItemClickedEventArgs(f.lianMengYouJian.Items[0]));
+        Assert.Contains(pid, s.On(() => f.textBox44.Text));
+        Assert.True(Stand.Wait(() => { var log = Stand.Get("/robot/log"); return groups.All(g => log.Contains(g)) && log.Contains(pid); }));
+
+        Run("lianMengYouJian_ItemClicked", new ToolStripItemClickedEventArgs(f.lianMengYouJian.Items[1]));
+        var q = s.On(() => f.listView7.Items[f.listView7.Items.Count - 1]);
+        Assert.Equal(new[] { "联盟精选", "未发送" }, s.On(() => new[] { q.SubItems[2].Text, q.SubItems[3].Text }));
+        Assert.Contains(pid, s.On(() => q.SubItems[1].Text));
+        s.On(() => { f.listView7.Items.Remove(q); f.radioButton1.Checked = true; f.cboTuiGuangWeiName.SelectedIndex = 0; });
+        if (connect) s.Click("button12_Click");
+    }
+}
