@@ -89,7 +89,7 @@ namespace WindowsFormsApplication1.view
                                             openWithSw["img"] = WindowsFormsApplication1.CaiJi.CaijiEntity.updateQQimageUrl(json["msg"].ToString());
 
                                             string filePath = Application.StartupPath + "\\img\\" + WindowsFormsApplication1.CaiJi.CaijiEntity.updateQQimageUrl(json["msg"].ToString()) + ".jpg";
-                                            openWithSw = null;
+                                            CQLianJie.ws.Send(openWithSw.ToString());
 
                                             break;
                                         }
