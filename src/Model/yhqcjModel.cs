@@ -286,6 +286,7 @@ namespace WindowsFormsApplication1.Model
                 // CookieContainer has already stored the response cookies; this copies the ones
                 // for the request URI back onto the response object.
                 response.Cookies = cookies.GetCookies(request.RequestUri);
+                response.Close();//释放连接, 否则同一主机的第二次请求会等待
                 request = (HttpWebRequest)HttpWebRequest.Create(url);
                 request.Referer = url;
                 request.CookieContainer = cookies;

@@ -34,6 +34,11 @@ namespace CCWin.SkinControl
 
     public class SkinProgressBar : ProgressBar
     {
+        public SkinProgressBar()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
         public Image Back { get; set; }
         public Image BarBack { get; set; }
         public CCWin.SkinClass.RoundStyle BarRadiusStyle { get; set; }
