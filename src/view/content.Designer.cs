@@ -133,11 +133,9 @@ namespace WindowsFormsApplication1.view
             this.skinButton6 = new CCWin.SkinControl.SkinButton();
             this.label13 = new System.Windows.Forms.Label();
             this.listView5 = new System.Windows.Forms.ListView();
-            this.label14 = new System.Windows.Forms.Label();
             this.skinComboBox1 = new CCWin.SkinControl.SkinComboBox();
             this.label15 = new System.Windows.Forms.Label();
             this.listView1 = new System.Windows.Forms.ListView();
-            this.label16 = new System.Windows.Forms.Label();
             this.skinComboBox6 = new CCWin.SkinControl.SkinComboBox();
             this.label17 = new System.Windows.Forms.Label();
             this.doubleBufferListView7 = new WindowsFormsApplication1.UI.DoubleBufferListView();
@@ -698,11 +696,9 @@ namespace WindowsFormsApplication1.view
             this.tabPage2.Controls.Add(this.groupBox6);
             this.tabPage2.Controls.Add(this.label13);
             this.tabPage2.Controls.Add(this.listView5);
-            this.tabPage2.Controls.Add(this.label14);
             this.tabPage2.Controls.Add(this.skinComboBox1);
             this.tabPage2.Controls.Add(this.label15);
             this.tabPage2.Controls.Add(this.listView1);
-            this.tabPage2.Controls.Add(this.label16);
             this.tabPage2.Controls.Add(this.skinComboBox6);
             this.tabPage2.Controls.Add(this.label17);
             this.tabPage2.Controls.Add(this.doubleBufferListView7);
@@ -830,19 +826,13 @@ namespace WindowsFormsApplication1.view
             this.listView5.Size = new System.Drawing.Size(350, 476);
             this.listView5.View = System.Windows.Forms.View.Details;
             // 
-            // label14
-            // 
-            this.label14.AutoSize = true;
-            this.label14.Location = new System.Drawing.Point(8, 636);
-            this.label14.Name = "label14";
-            this.label14.Text = "群推广位：";
-            // 
             // skinComboBox1
             // 
             this.skinComboBox1.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.skinComboBox1.FormattingEnabled = true;
             this.skinComboBox1.Location = new System.Drawing.Point(80, 632);
             this.skinComboBox1.Name = "skinComboBox1";
+            this.skinComboBox1.Visible = false;
             this.skinComboBox1.Size = new System.Drawing.Size(278, 20);
             // 
             // label15
@@ -867,19 +857,13 @@ namespace WindowsFormsApplication1.view
             this.listView1.Size = new System.Drawing.Size(350, 476);
             this.listView1.View = System.Windows.Forms.View.Details;
             // 
-            // label16
-            // 
-            this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(370, 636);
-            this.label16.Name = "label16";
-            this.label16.Text = "窗口推广位：";
-            // 
             // skinComboBox6
             // 
             this.skinComboBox6.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.skinComboBox6.FormattingEnabled = true;
             this.skinComboBox6.Location = new System.Drawing.Point(450, 632);
             this.skinComboBox6.Name = "skinComboBox6";
+            this.skinComboBox6.Visible = false;
             this.skinComboBox6.Size = new System.Drawing.Size(270, 20);
             // 
             // label17
@@ -2662,11 +2646,9 @@ namespace WindowsFormsApplication1.view
         public CCWin.SkinControl.SkinButton skinButton6;
         public System.Windows.Forms.Label label13;
         public System.Windows.Forms.ListView listView5;
-        public System.Windows.Forms.Label label14;
         public CCWin.SkinControl.SkinComboBox skinComboBox1;
         public System.Windows.Forms.Label label15;
         public System.Windows.Forms.ListView listView1;
-        public System.Windows.Forms.Label label16;
         public CCWin.SkinControl.SkinComboBox skinComboBox6;
         public System.Windows.Forms.Label label17;
         public WindowsFormsApplication1.UI.DoubleBufferListView doubleBufferListView7;
