@@ -932,9 +932,9 @@ namespace WindowsFormsApplication1.CaiJi
                 if (ct.checkBox6.Checked == true)
                 {
                     JObject jo = JObject.Parse(youHuiQuanKouLing);
-                    // The token is built from the coupon short link and the product title at
-                    // `pageList[i]`. `o` must therefore hold at least `i + 1` entries.
-                    a = a + Environment.NewLine + ct.textBox10.Text + yhqcjModel.getErHeYiToKoLing(jo["data"]["couponShortLinkUrl"].ToString(), o["data"]["pageList"][i]["title"].ToString());
+                    // The token is built from the coupon short link and the title of the clicked
+                    // row, `pageList[i - 1]`.
+                    a = a + Environment.NewLine + ct.textBox10.Text + yhqcjModel.getErHeYiToKoLing(jo["data"]["couponShortLinkUrl"].ToString(), o["data"]["pageList"][i - 1]["title"].ToString());
                 }
                 if (ct.textBox5.Text != "")
                 {
@@ -980,7 +980,7 @@ namespace WindowsFormsApplication1.CaiJi
                 if (ct.checkBox6.Checked == true)
                 {
                     JObject jo = JObject.Parse(youHuiQuanKouLing);
-                    a = a + Environment.NewLine + ct.textBox10.Text + yhqcjModel.getErHeYiToKoLing(jo["data"]["couponShortLinkUrl"].ToString(), o["data"]["pageList"][i]["title"].ToString());
+                    a = a + Environment.NewLine + ct.textBox10.Text + yhqcjModel.getErHeYiToKoLing(jo["data"]["couponShortLinkUrl"].ToString(), o["data"]["pageList"][i - 1]["title"].ToString());
                 }
                 if (ct.textBox5.Text != "")
                 {
