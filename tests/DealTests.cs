@@ -119,19 +119,19 @@ public class DealTests
         Assert.All(q, t => Assert.Contains("mm_12345678_", t));
     }
 
-    // 推送此单 sends the converted text to every robot group.
+    // 推送此单 of the coupon tab sends the converted text to the robot's groups.
     [Fact]
-    public void MenuPushesConvertedText()
+    public void CouponMenuPushesConvertedText()
     {
         Login();
         if (s.Form.ws == null || s.Form.ws.ReadyState != WebSocketSharp.WebSocketState.Open) s.Click("button12_Click");
         Assert.True(Stand.Wait(() => Rows(s.Form.listView5) > 0));
         Stand.Get("/robot/log?clear=1");
-        Daily(0);
-        Select(s.Form.doubleBufferListView4, 0);
-        s.Click("meiRiJingXuan_ItemClicked", new ToolStripItemClickedEventArgs(s.Form.doubleBufferListView4.ContextMenuStrip.Items[0]));
+        Coupons(0);
+        Preview(0);
+        s.Click("youHuiQuanCaiJi_ItemClicked", new ToolStripItemClickedEventArgs(s.Form.yhqcjlist.ContextMenuStrip.Items[0]));
         Assert.True(Stand.Wait(() => Stand.Get("/robot/log").Contains("mm_12345678_")));
-        Assert.Contains(s.Form.meiRiList[0].Spname, Stand.Get("/robot/log"));
+        Assert.Contains(s.Form.getyhsp[0].Spname, Stand.Get("/robot/log"));
     }
 
     // Daily picks sorted by popularity end with the dead coupon and then the item not in the alliance.
