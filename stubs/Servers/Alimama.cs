@@ -2,7 +2,7 @@
 // 鹊桥 list, link conversion, campaigns, report and coupon-list downloads), the Taobao coupon host
 // uland.taobao.com, the link host s.click.taobao.com, the item pages item.taobao.com and
 // detail.tmall.com, the open-platform gateway gw.api.taobao.com/router/rest and the short-link
-// service yqt.so. Every answer is computed from the catalogue; the shapes are those of /work/contract.md.
+// service yqt.so. Every answer is computed from the catalogue.
 using System.Text.Json;
 using System.Text.RegularExpressions;
 

@@ -1,7 +1,7 @@
 // Stand-in server for every outside service the program talks to: Alimama (pub.alimama.com),
 // Taobao (uland, s.click, item pages, image CDN, the open-platform gateway), the short-link service
 // yqt.so, the deal sites (taokezhushou, dataoke, haodanku, kutuiyun), the chat robot and the CoolQ
-// connection. Answers are computed from catalogue.json. See /work/contract.md for the shapes.
+// connection. Answers are computed from catalogue.json.
 //
 // Start:  dotnet run --project stubs/Servers        (listens on http://127.0.0.1:8888 only;
 //         another address with --urls http://127.0.0.1:PORT)
