@@ -1,4 +1,4 @@
-// Issue 4: Alimama login, link conversion, the 鹊桥 tab, batch conversion and the text options.
+// Alimama login, link conversion, the 鹊桥 tab, batch conversion and the text options.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -111,33 +111,64 @@ public class ConversionTests
         Assert.StartsWith("女士纯棉短袖T恤夏季宽松百搭 39 " + Sc + "q/520000000001/a1c0de0001/" + pid, s.On(() => s.Form.textBox33.Text));
     }
 
+    // 自动领券 with 过滤失效优惠券: a dead coupon is listed and the text keeps its plain conversion.
+    [Fact]
+    public void CouponClaimSkipsADeadCouponWhenFiltered()
+    {
+        string pid = Login();
+        s.On(() => { s.Form.textBox33.Text = "耳机 " + Quan + "4&itemId=520000000004 " + It + "4"; s.Form.wenAnSheZhi.Text = "{标题} {链接}"; s.Form.skinCheckBox2.Checked = true; s.Form.label30.Text = ""; });
+        s.Click("button28_Click");
+        bool done = Stand.Wait(() => s.On(() => s.Form.label30.Text) == "》》》批量转链完成");
+        s.On(() => s.Form.skinCheckBox2.Checked = false);
+        Assert.True(done);
+        Assert.Equal("优惠券无效", s.On(() => s.Form.doubleBufferListView3.Items[0].SubItems[1].Text));
+        Assert.Equal("耳机 " + Quan + "4&itemId=520000000004 " + Sc + "t/520000000004/" + pid, s.On(() => s.Form.textBox33.Text));
+    }
+
+    // Pushes a coupon-tab item with the given options (2: 二合一, 5: short link, 6: token line,
+    // 8: template) to one group; gives the text shown.
+    string Push(string o, string quan)
+    {
+        string[] fsy = { quan + "&itemId=520000000001", It + "1" };
+        var cj = JObject.Parse(CaijiEntity.getChaoJiSouSuo("520000000001", "tok1"));
+        s.On(() =>
+        {
+            s.Form.radioButton2.Checked = o.Contains("2"); s.Form.radioButton1.Checked = !o.Contains("2");
+            s.Form.checkBox5.Checked = o.Contains("5"); s.Form.checkBox6.Checked = o.Contains("6"); s.Form.checkBox8.Checked = o.Contains("8");
+        });
+        WangZhanCaiJi.youHuiQuanCaiJiQuFenTuiSong(s.Form, new List<yhqsp> { new yhqsp { Spname = "T恤" } }, fsy, "520000000001", cj, "T恤 领券 " + fsy[0] + " 购买 " + fsy[1], 1, "yhq", "");
+        return s.On(() => s.Form.textBox1.Text);
+    }
+
     [Fact]
     public void OptionsChangeTheSentText()
     {
         string pid = Login();
-        var item = new List<yhqsp> { new yhqsp { Spname = "T恤" } };
-        string[] fsy = { Quan + "1&itemId=520000000001", It + "1" };
-        var cj = JObject.Parse(CaijiEntity.getChaoJiSouSuo("520000000001", "tok1"));
-        s.On(() => { s.Form.listView5.Items.Add(new ListViewItem(new[] { "群A", "600000001", "" })); s.Form.textBox10.Text = "口令："; s.Form.wenAnSheZhi.Text = "{店铺}|{链接}"; });
-        Func<string, string> run = o =>
-        {
-            s.On(() =>
-            {
-                s.Form.radioButton2.Checked = o.Contains("2"); s.Form.radioButton1.Checked = !o.Contains("2");
-                s.Form.checkBox5.Checked = o.Contains("5"); s.Form.checkBox6.Checked = o.Contains("6"); s.Form.checkBox8.Checked = o.Contains("8");
-            });
-            WangZhanCaiJi.youHuiQuanCaiJiQuFenTuiSong(s.Form, item, fsy, "520000000001", cj, "T恤 领券 " + fsy[0] + " 购买 " + fsy[1], 1, "yhq", "");
-            return s.On(() => s.Form.textBox1.Text);
-        };
+        s.On(() => { s.Form.listView5.Items.Add(new ListViewItem(new[] { "群A", "600000001", "" })); s.Form.textBox10.Text = "口令："; s.Form.wenAnSheZhi.Text = "{店铺}|{链接}|{淘口令}"; });
         try
         {
-            Assert.Contains(Sc + "t/520000000001/" + pid, run(""));
-            Assert.Contains(Sc + "q/520000000001/a1c0de0001/" + pid, run("2"));
-            Assert.Contains("http://yqt.so/", run("25"));
-            Assert.Matches("口令：￥\\w+￥", run("6"));
-            Assert.StartsWith("棉语旗舰店|" + Sc + "q/520000000001/a1c0de0001/" + pid, run("28"));
+            Assert.Contains(Sc + "t/520000000001/" + pid, Push("", Quan + "1"));
+            Assert.Contains(Sc + "q/520000000001/a1c0de0001/" + pid, Push("2", Quan + "1"));
+            Assert.Contains("http://yqt.so/", Push("25", Quan + "1"));
+            Assert.Matches("口令：￥\\w+￥", Push("6", Quan + "1"));
+            Assert.Matches("^棉语旗舰店\\|" + Sc + "q/520000000001/a1c0de0001/" + pid + "\\|￥\\w+￥", Push("28", Quan + "1"));
         }
-        finally { run(""); s.On(() => s.Form.listView5.Items.Clear()); }
+        finally { Push("", Quan + "1"); s.On(() => s.Form.listView5.Items.Clear()); }
+    }
+
+    // A coupon the 2-in-1 link can't join: the plain conversion's coupon link stays beside the product link.
+    [Fact]
+    public void ErHeYiFallbackKeepsTheCouponLink()
+    {
+        string pid = Login();
+        s.On(() => s.Form.listView5.Items.Add(new ListViewItem(new[] { "群A", "600000001", "" })));
+        try
+        {
+            string t = Push("2", Quan + "9");
+            Assert.Contains(Sc + "q/520000000001/a1c0de0001/" + pid, t);
+            Assert.Contains(Sc + "t/520000000001/" + pid, t);
+        }
+        finally { Push("", Quan + "1"); s.On(() => s.Form.listView5.Items.Clear()); }
     }
 
     [Fact]
@@ -151,6 +182,6 @@ public class ConversionTests
         Assert.Equal("0", CaijiEntity.getYouHuiQuanMianE(Quan + "4", "520000000004", ""));
         Assert.True(CaijiEntity.ifYouHuiQuan(Quan + "1", "520000000001", ""));
         s.On(() => s.Form.wenAnSheZhi.Text = string.Join("/", new[] { s.Form.label34, s.Form.label35, s.Form.label36, s.Form.label37, s.Form.label38, s.Form.label39, s.Form.label40, s.Form.label41 }.Select(l => l.Text)));
-        Assert.Equal("T/9/5/4/3/2/店/", s.On(() => CaijiEntity.getWenAan(s.Form, new yhqsp { Spname = "T", Spyuanjia = "9", Spjuanhou = "5", Yhmiane = "4", Yongjin = "3", Yhqshengyu = "2", DianpuName = "店" })));
+        Assert.Equal("T/9/5/4/3/2/店/", s.On(() => CaijiEntity.getWenAan(s.Form, new yhqsp { Spname = "T", Spyuanjia = "9", Spjuanhou = "5", Yhmiane = "4", Yongjin = "3", TaoKouLing = "2", DianpuName = "店" })));
     }
 }

@@ -2213,7 +2213,7 @@ namespace WindowsFormsApplication1.view
             this.label71.AutoSize = true;
             this.label71.Location = new System.Drawing.Point(8, 12);
             this.label71.Name = "label71";
-            this.label71.Text = "点击标签把它插入到文案末尾（勾选首页的“使用自定义文案”后生效）：";
+            this.label71.Text = "点击标签把它插入到文案末尾（勾选首页的“使用自定义文案”后生效；批量转链的“自动领券”总是使用）：";
             // 
             // label34
             // 
@@ -2267,7 +2267,7 @@ namespace WindowsFormsApplication1.view
             this.label39.ForeColor = System.Drawing.Color.Blue;
             this.label39.Location = new System.Drawing.Point(408, 36);
             this.label39.Name = "label39";
-            this.label39.Text = "{销量}";
+            this.label39.Text = "{淘口令}";
             // 
             // label40
             // 

@@ -1,7 +1,7 @@
 /*
  * Stand-in for the Taobao open-platform SDK (Top.Api): only what yhqcjModel calls.
  * DefaultTopClient.Execute posts the request's API name and parameters as a form to its server
- * URL and returns the answer text as Body.
+ * URL and returns the answer text as Body; transport errors reach the caller.
  */
 using System;
 using System.Collections.Generic;
@@ -53,19 +53,12 @@ namespace Top.Api
             foreach (var kv in form)
                 body.Append(body.Length == 0 ? "" : "&").Append(kv.Key).Append('=').Append(Uri.EscapeDataString(kv.Value ?? ""));
             T rsp = new T();
-            try
-            {
-                var req = (HttpWebRequest)WebRequest.Create(serverUrl);
-                req.Method = "POST";
-                req.ContentType = "application/x-www-form-urlencoded;charset=utf-8";
-                byte[] data = Encoding.UTF8.GetBytes(body.ToString());
-                using (Stream s = req.GetRequestStream()) s.Write(data, 0, data.Length);
-                using (var r = new StreamReader(req.GetResponse().GetResponseStream(), Encoding.UTF8)) rsp.Body = r.ReadToEnd();
-            }
-            catch (Exception e)
-            {
-                rsp.Body = JsonConvert.SerializeObject(new { error_response = new { msg = e.Message } });
-            }
+            var req = (HttpWebRequest)WebRequest.Create(serverUrl);
+            req.Method = "POST";
+            req.ContentType = "application/x-www-form-urlencoded;charset=utf-8";
+            byte[] data = Encoding.UTF8.GetBytes(body.ToString());
+            using (Stream s = req.GetRequestStream()) s.Write(data, 0, data.Length);
+            using (var r = new StreamReader(req.GetResponse().GetResponseStream(), Encoding.UTF8)) rsp.Body = r.ReadToEnd();
             return rsp;
         }
     }
