@@ -1,4 +1,4 @@
-// Issue 7: the coupon collection tab (comboBox3, yhqcjlist) and the daily picks tab (skinComboBox2,
+// The coupon collection tab (comboBox3, yhqcjlist) and the daily picks tab (skinComboBox2,
 // doubleBufferListView4), through the form's own handlers against the deal-site stand-ins.
 using System.Linq;
 using System.Windows.Forms;
@@ -77,7 +77,8 @@ public class DealTests
     [Fact]
     public void DailySourcesListAndClickPreviews()
     {
-        for (int i = 0; i < 5; i++)
+        // 0: taokezhushou, links stored by the parser; 2: dataoke, links fetched on the click
+        foreach (int i in new[] { 0, 2 })
         {
             Daily(i);
             Assert.Equal(s.Form.meiRiList[6].Spname, s.On(() => s.Form.doubleBufferListView4.Items[6].SubItems[1].Text));

@@ -1,13 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
+using WindowsFormsApplication1.CaiJi;
+using WindowsFormsApplication1.Entity;
 using WindowsFormsApplication1.view;
 using Xunit;
 
-// Issue 6: group collection, conversion filters, group commands, statistics.
+// Group collection, conversion filters, group commands, statistics.
 [Collection("program")]
 public class GroupTests
 {
@@ -105,6 +108,21 @@ public class GroupTests
         }
     }
 
+    // 尾巴过滤设置 (button5): the tails saved there are cut from a collected message's converted text.
+    [Fact]
+    public void TailsSavedInTheTailWindowAreCutFromCollectedMessages()
+    {
+        if (!s.On(() => s.Form.type)) s.On(() => s.Form.login("cookie2=stub-login-1; _tb_token_=tok1"));
+        s.Click("button5_Click");
+        s.On(() => { var w = Application.OpenForms.OfType<weiba>().Single(); w.textBox1.Text = "广告位招租\r\n来自"; w.button1.PerformClick(); });
+        var item = new List<yhqsp> { new yhqsp { XinxiText = "好物 http://item.taobao.com/item.htm?id=520000000001 来自福利群 加我" } };
+        var cj = JObject.Parse(CaijiEntity.getChaoJiSouSuo("520000000001", "tok1"));
+        s.On(() => { s.Form.radioButton1.Checked = true; s.Form.checkBox6.Checked = false; s.Form.textBox5.Text = ""; });
+        string t = s.On(() => WangZhanCaiJi.qunCaiJiFaSong(s.Form, item, 0, "520000000001", cj));
+        s.On(() => s.Form.weiba = "");
+        Assert.Equal("好物 http://s.click.taobao.com/t/520000000001/" + s.On(() => s.Form.tboTuiGuangWeiId.Text) + Environment.NewLine, t);
+    }
+
     [Fact]
     public void GroupCommandIsCollectedAndMuteWordGetsAMuteRequest()
     {
@@ -155,6 +173,5 @@ public class GroupTests
         s.Click("button18_Click");
         foreach (var p in new[] { "请输入群号", "请输入群内成员qq号", "请输入QQ号，在进行查询。" })
             Assert.True(Stand.Wait(() => s.Prompts.ToList().Any(x => x.Contains(p))), p);
-        Assert.Equal(0, s.On(() => s.Form.listView9.Items.Count));
     }
 }

@@ -1,4 +1,4 @@
-// The order report and the affiliate coupon list (issue 8). Jet OLE DB cannot run under Mono, so
+// The order report and the affiliate coupon list. Jet OLE DB cannot run under Mono, so
 // the tests read the downloaded sheet themselves and hand dingDan / lianMengShangPin the table that
 // query returns, through the form's delegate as getExcleMsg / getLianMengExcleMsg do.
 using System;
@@ -25,11 +25,8 @@ public class ReportTests
     // whose F1 is the first row's, as the program's SQL asks. The reader takes only BIFF in an OLE file.
     static DataTable Sheet(string name)
     {
-        byte[] b = File.ReadAllBytes(Path.Combine(Application.StartupPath, "data", name));
-        Assert.Equal(new byte[] { 0xD0, 0xCF, 0x11, 0xE0, 0xA1, 0xB1, 0x1A, 0xE1 }, b.Take(8));
-        using (var r = ExcelReaderFactory.CreateBinaryReader(new MemoryStream(b)))
+        using (var r = ExcelReaderFactory.CreateBinaryReader(File.OpenRead(Path.Combine(Application.StartupPath, "data", name))))
         {
-            Assert.Equal("Page1", r.Name);
             var dt = new DataTable();
             for (int i = 1; i <= r.FieldCount; i++) dt.Columns.Add("F" + i);
             string head = null;

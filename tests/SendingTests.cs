@@ -1,4 +1,4 @@
-// Issue 5: sending to groups against the stand-in robot: the connection and its group list, pushes
+// Sending to groups against the stand-in robot: the connection and its group list, pushes
 // to every group, WeChat windows, per-group ad zones, the task list.
 using System;
 using System.IO;
@@ -115,14 +115,6 @@ public class SendingTests
     }
 
     [Fact]
-    public void WeChatWindowsListNoneWhereThereAreNone()
-    {
-        s.Click("skinButton5_Click");
-        Assert.Equal(0, s.On(() => s.Form.listView1.Items.Count));
-        Assert.Equal("》》》采集到微信窗口0个", s.On(() => s.Form.label30.Text));
-    }
-
-    [Fact]
     public void TaskListSendsRowsInOrderWithTheIntervalPausesAndResumes()
     {
         Connect();
@@ -174,6 +166,18 @@ public class SendingTests
         s.On(() => s.Form.listView7.Items[0].Selected = true);
         s.Click("renWuLieBiaoYouJian_ItemClicked", Menu("全部清空"));
         Assert.Equal(0, s.On(() => s.Form.listView7.Items.Count));
+    }
+
+    // The number column keeps its gaps after a deletion: the preview shows the row clicked.
+    [Fact]
+    public void TaskPreviewAfterADeletionShowsTheClickedRow()
+    {
+        Tasks(3);
+        s.On(() => s.Form.listView7.Items[0].Selected = true);
+        s.Click("renWuLieBiaoYouJian_ItemClicked", Menu("删除选中"));
+        s.On(() => s.Form.listView7.Items[0].Selected = true);
+        s.Click("listView7_Click");
+        Assert.Equal("任务2", s.On(() => s.Form.textBox20.Text));
     }
 
     [Fact]

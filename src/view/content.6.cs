@@ -17,26 +17,19 @@ namespace WindowsFormsApplication1.view
         /// </summary>
         private void getyhqXinList()
         {
-            // getHaoDanKu has no try, and an exception on this worker thread would end the program.
-            try
+            if (comboBox3.SelectedIndex == 0)
             {
-                if (comboBox3.SelectedIndex == 0)
-                {
-                    getyhsp = yhqcjModel.getHaoDanKu("http://www.haodanku.com/index/index/nav/1/page/" + youHuiPage + "?json=true&api=list");
-                }
-                else if (comboBox3.SelectedIndex == 1)
-                {
-                    getyhsp = yhqcjModel.getDaTaoKeshangpinxinxi("http://www.dataoke.com/qlist/?page=" + youHuiPage, "yhq");
-                }
-                else
-                {
-                    getyhsp = yhqcjModel.getKuTuiYun("http://www.kutuiyun.com/index.php?r=l&page=" + youHuiPage);
-                }
-                Invoke(new getyhspxinxi(foreacthYhq), new object[] { getyhsp });
+                getyhsp = yhqcjModel.getHaoDanKu("http://www.haodanku.com/index/index/nav/1/page/" + youHuiPage + "?json=true&api=list");
             }
-            catch (Exception)
+            else if (comboBox3.SelectedIndex == 1)
             {
+                getyhsp = yhqcjModel.getDaTaoKeshangpinxinxi("http://www.dataoke.com/qlist/?page=" + youHuiPage, "yhq");
             }
+            else
+            {
+                getyhsp = yhqcjModel.getKuTuiYun("http://www.kutuiyun.com/index.php?r=l&page=" + youHuiPage);
+            }
+            Invoke(new getyhspxinxi(foreacthYhq), new object[] { getyhsp });
         }
         /// <summary>
         /// Row i shows i + 1, the number getclike, senYhqFaSong and duoGeTianJia read back into getyhsp.

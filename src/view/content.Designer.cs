@@ -604,7 +604,7 @@ namespace WindowsFormsApplication1.view
             this.groupBox4.Location = new System.Drawing.Point(8, 378);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(520, 84);
-            this.groupBox4.Text = "预留参数（程序未读取）";
+            this.groupBox4.Text = "预留参数";
             // 
             // label7
             // 

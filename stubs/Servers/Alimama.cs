@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 
 static class Alimama
 {
-    static readonly object NoConv = new { shortLinkUrl = "", taoToken = "", couponShortLinkUrl = "", couponLinkTaoToken = "", clickUrl = "" };
+    static readonly object NoConv = new { shortLinkUrl = "", taoToken = "", couponShortLinkUrl = "" };
 
     public static Task Pub(HttpContext c)
     {
@@ -32,8 +32,7 @@ static class Alimama
                     if (pid == null || item == null || !item.inAlliance) return c.Json(new { data = NoConv });
                     var link = $"http://s.click.taobao.com/t/{item.id}/{pid}";
                     var clink = item.Live ? $"http://s.click.taobao.com/q/{item.id}/{item.coupon.activityId}/{pid}" : null;
-                    return c.Json(new { data = new { shortLinkUrl = link, taoToken = Cat.Token(link), couponShortLinkUrl = clink,
-                        couponLinkTaoToken = clink == null ? null : Cat.Token(clink), clickUrl = link } });
+                    return c.Json(new { data = new { shortLinkUrl = link, taoToken = Cat.Token(link), couponShortLinkUrl = clink } });
                 }
             case "/urltrans/urltrans.json":
                 {
@@ -52,9 +51,9 @@ static class Alimama
                     if (ok && item != null && item.inAlliance)
                     {
                         long camp = (long.Parse(item.id[^6..]) + 300000) * 10, keeper = Cat.Num(item.nick);
-                        l.Add(new { CampaignID = camp + 1, ShopKeeperID = keeper, commissionRate = Cat.F2(item.tkRate) + " %", Exist = false, manualAudit = 0 });
+                        l.Add(new { CampaignID = camp + 1, ShopKeeperID = keeper, commissionRate = Cat.F2(item.tkRate) + " %", Exist = false });
                         if (item.eventRate > 0)
-                            l.Add(new { CampaignID = camp + 2, ShopKeeperID = keeper, commissionRate = Cat.F2(item.eventRate) + " %", Exist = false, manualAudit = 1 });
+                            l.Add(new { CampaignID = camp + 2, ShopKeeperID = keeper, commissionRate = Cat.F2(item.eventRate) + " %", Exist = false });
                     }
                     return c.Json(new { data = l });
                 }
@@ -80,10 +79,9 @@ static class Alimama
         var l = Cat.C.items.Where(i => i.inAlliance && (!qqhd || i.qqhd) && (q == "" ||
             (id != null ? i.id == id : (i.title + i.nick + i.category).Contains(q.Trim()))))
             .Page(c.QInt("toPage", 1), c.QInt("perPageSize", 40))
-            .Select(i => new { auctionId = long.Parse(i.id), i.title, i.nick, i.zkPrice, i.reservePrice, i.tkRate, i.eventRate, i.biz30day,
+            .Select(i => new { i.title, i.nick, i.zkPrice, i.reservePrice, i.tkRate, i.eventRate, i.biz30day,
                 tkCommFee = Math.Round(i.zkPrice * i.tkRate / 100, 2), totalFee = i.Live ? i.coupon.amount : 0, i.dayLeft, i.pictUrl,
-                auctionUrl = i.Url, couponAmount = i.coupon?.amount ?? 0, couponActivityId = i.coupon?.activityId,
-                couponLeftCount = i.coupon?.stock ?? 0 }).ToList();
+                auctionUrl = i.Url }).ToList();
         return c.Json(new { data = new { pageList = l.Count == 0 ? null : l } });
     }
 
@@ -135,19 +133,13 @@ static class Alimama
         return Files.Xls(head, rows);
     }
 
-    // uland.taobao.com: the coupon page and the coupon-info JSON.
+    // uland.taobao.com: the coupon-info JSON.
     public static Task Uland(HttpContext c)
     {
         var i = Cat.Find(c.Q("itemId"));
-        bool known = i?.coupon != null && i.coupon.activityId == c.Q("activityId");
-        if (c.Request.Path.Value == "/cp/coupon")
-            return c.Json(new { result = known && !i.coupon.dead
-                ? new { amount = Cat.F(i.coupon.amount), retStatus = 0, effectiveEndTime = DateTime.Today.AddDays(i.dayLeft).ToString("yyyy-MM-dd 23:59:59"),
-                        startFee = Cat.F(i.coupon.startFee), couponLeftCount = i.coupon.stock }
-                : new { amount = "0", retStatus = 1, effectiveEndTime = "", startFee = "0", couponLeftCount = 0 } });
-        if (!known) return c.Html("<p>优惠券不存在</p>", "优惠券");
-        return c.Html($"<h1>{i.title}</h1><p class=\"coupon\">{(i.coupon.dead ? "优惠券已失效" : $"满{Cat.F(i.coupon.startFee)}元减{Cat.F(i.coupon.amount)}元，剩余{i.coupon.stock}张")}</p>" +
-            $"<a href=\"{i.Url}\">立即领券购买</a>", "领取优惠券");
+        if (c.Request.Path.Value != "/cp/coupon") return c.NotFound();
+        return c.Json(new { result = i?.coupon?.activityId == c.Q("activityId") && i.Live
+            ? new { amount = Cat.F(i.coupon.amount), retStatus = 0 } : new { amount = "0", retStatus = 1 } });
     }
 
     // s.click.taobao.com: taoke links redirect via t_js?tu=<encoded /u/<id>> to the item page.

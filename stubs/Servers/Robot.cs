@@ -109,8 +109,6 @@ static class Robot
             case "banGroupMember":
                 Log(new { act = "banGroupMember", groupId = S("groupId"), groupName = gname(S("groupId")), qq = S("qq"), seconds = S("seconds") });
                 return null;
-            case "getQQunList":
-                return new { act = "getQQunList", GroupList = Cat.C.groups };
             case "getQQun":
                 return new { type = "getQQun", data = new { group = Cat.C.groups.Select(g => new { groupname = g.groupName, groupid = g.groupId }) } };
             case "getImgUrl":
