@@ -31,8 +31,6 @@ public class ConversionTests
         s.Click("button9_Click_1");
     }
 
-    static ToolStripItemClickedEventArgs Menu(string text) { return new ToolStripItemClickedEventArgs(new ToolStripMenuItem(text)); }
-
     [Fact]
     public void LoginWindowRefusesAnUnknownCookieAndListsTheAdZones()
     {
@@ -66,7 +64,7 @@ public class ConversionTests
         Assert.StartsWith("不锈钢保温杯", s.On(() => s.Form.textBox19.Text));
         Assert.NotNull(s.On(() => s.Form.pictureBox2.Image));
         int n = s.On(() => s.Form.listView7.Items.Count);
-        s.Click("queQiaoTuiSong_ItemClicked", Menu("添加到任务列表"));
+        s.Menu("queQiaoTuiSong_ItemClicked", "添加到任务列表");
         Assert.True(Stand.Wait(() => s.On(() => s.Form.listView7.Items.Count) == n + 1));
         Assert.Contains(Sc + "t/520000000002/" + pid, s.On(() => s.Form.listView7.Items[n].SubItems[1].Text));
     }
@@ -84,7 +82,7 @@ public class ConversionTests
         s.On(() => { s.Form.listView5.Items[0].SubItems[2].Text = "网站推广:mm_12345678_111_2223"; s.Form.skinCheckBox1.Checked = s.Form.checkBox6.Checked = true; });
         LoadQueQiao();
         s.On(() => s.Form.listView6.Items[3].Selected = true);
-        s.Click("queQiaoTuiSong_ItemClicked", Menu("立即推送"));
+        s.Menu("queQiaoTuiSong_ItemClicked", "立即推送");
         bool sent = Stand.Wait(() => Regex.IsMatch(Stand.Get("/robot/log"), "t/520000000007/mm_12345678_111_2223[^\"]*￥\\w+￥"));
         s.On(() => s.Form.skinCheckBox1.Checked = s.Form.checkBox6.Checked = false);
         s.Click("button12_Click");

@@ -39,8 +39,6 @@ public class DealTests
         Assert.True(Stand.Wait(() => !s.Form.threadTwo.IsAlive && s.Form.textBox1.Text != ""));
     }
 
-    void Login() { s.On(() => s.Form.login("cookie2=stub-login-1; _tb_token_=tok1")); }
-
     [Fact]
     public void CouponSourcesListAndPage()
     {
@@ -104,7 +102,7 @@ public class DealTests
     [Fact]
     public void MenusQueueConvertedText()
     {
-        Login();
+        s.Login();
         Coupons(2);
         Preview(0);
         int n = Rows(s.Form.listView7);
@@ -124,7 +122,7 @@ public class DealTests
     [Fact]
     public void CouponMenuPushesConvertedText()
     {
-        Login();
+        s.Login();
         if (s.Form.ws == null || s.Form.ws.ReadyState != WebSocketSharp.WebSocketState.Open) s.Click("button12_Click");
         Assert.True(Stand.Wait(() => Rows(s.Form.listView5) > 0));
         Stand.Get("/robot/log?clear=1");
@@ -139,7 +137,7 @@ public class DealTests
     [Fact]
     public void BatchQueuesCheckedRowsSkippingDeadAndNonAlliance()
     {
-        Login();
+        s.Login();
         Daily(0);
         s.Click("button24_Click");
         s.Click("button25_Click");

@@ -20,7 +20,6 @@ public class GroupTests
 
     bool F(string name) { return s.On(() => (bool)typeof(content).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(s.Form)); }
     bool Idle() { return s.On(() => s.Form.threadTwo == null || !s.Form.threadTwo.IsAlive); }
-    void Menu(string handler, string text) { s.Click(handler, new ToolStripItemClickedEventArgs(new ToolStripMenuItem(text))); }
     static string Deliver(string group, string qq, string msg, string img = "&img=1")
     {
         return (string)JObject.Parse(Stand.Get("/robot/deliver?group=" + group + "&qq=" + qq + img + "&msg=" + Uri.EscapeDataString(msg)))["img"];
@@ -39,7 +38,7 @@ public class GroupTests
             s.Click("button1_Click");
             Assert.True(Stand.Wait(() => s.On(() => s.Form.listView2.Items.Count) == 3));
             s.On(() => s.Form.listView2.Items.Cast<ListViewItem>().First(r => r.SubItems[2].Text == G).Selected = true);
-            Menu("addCaiJiQun_ItemClicked", "添加到采集群");
+            s.Menu("addCaiJiQun_ItemClicked", "添加到采集群");
         }
         if (!F("caijiOpen")) s.Click("button4_Click");
     }
@@ -56,7 +55,7 @@ public class GroupTests
         Assert.True(new FileInfo(row.SubItems[5].Text).Length > 0);
 
         s.On(() => s.Form.listView3.Items.Cast<ListViewItem>().First(r => r.SubItems[1].Text == G).Selected = true);
-        Menu("deleteCaiJiQun_ItemClicked", "删除采集群");
+        s.Menu("deleteCaiJiQun_ItemClicked", "删除采集群");
         Assert.Equal(0, s.On(() => s.Form.listView3.Items.Count));
         s.Click("button4_Click");
         Assert.False(F("caijiOpen"));
@@ -65,7 +64,7 @@ public class GroupTests
     [Fact]
     public void ConversionRejectsEachFilterWithItsStatusAndQueuesTheRest()
     {
-        if (!s.On(() => s.Form.type)) s.On(() => s.Form.login("cookie2=stub-login-1; _tb_token_=tok1"));
+        s.Login();
         StartCollection();
         s.On(() =>
         {
@@ -98,7 +97,7 @@ public class GroupTests
             Assert.True(s.On(() => s.Form.listView7.Items.Cast<ListViewItem>().Any(r => r.SubItems[2].Text == "群内采集" && r.SubItems[4].Text.EndsWith(imgs[6] + ".jpg"))));
 
             s.On(() => s.Form.listView4.Items[0].Selected = true);
-            Menu("qunCaiJiGuanLi_ItemClicked", "全部清空");
+            s.Menu("qunCaiJiGuanLi_ItemClicked", "全部清空");
             Assert.Equal(0, s.On(() => s.Form.listView4.Items.Count + s.Form.getqunneicaiji.Count));
         }
         finally
@@ -112,7 +111,7 @@ public class GroupTests
     [Fact]
     public void TailsSavedInTheTailWindowAreCutFromCollectedMessages()
     {
-        if (!s.On(() => s.Form.type)) s.On(() => s.Form.login("cookie2=stub-login-1; _tb_token_=tok1"));
+        s.Login();
         s.Click("button5_Click");
         s.On(() => { var w = Application.OpenForms.OfType<weiba>().Single(); w.textBox1.Text = "广告位招租\r\n来自"; w.button1.PerformClick(); });
         var item = new List<yhqsp> { new yhqsp { XinxiText = "好物 http://item.taobao.com/item.htm?id=520000000001 来自福利群 加我" } };

@@ -18,7 +18,7 @@ public class ReportTests
     public ReportTests(Stand s)
     {
         this.s = s;
-        if (!s.On(() => s.Form.type)) s.On(() => s.Form.login("cookie2=stub-login-1; _tb_token_=tok1"));
+        s.Login();
     }
 
     // Sheet Page1 of data\name as Jet reads it (HDR=No): text columns F1..Fn, without the rows

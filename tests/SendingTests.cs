@@ -34,19 +34,15 @@ public class SendingTests
     static JToken[] Sent(string start = "任务") { return JArray.Parse(Stand.Get("/robot/log")).Where(e => (string)e["act"] == "sendGroupMsg" && ((string)e["msg"]).StartsWith(start)).ToArray(); }
     string[] Column(int c) { return s.On(() => s.Form.listView5.Items.Cast<ListViewItem>().Select(r => r.SubItems[c].Text).ToArray()); }
     static string[] Pairs(JToken[] l) { return l.Select(e => e["groupId"] + " " + e["msg"]).ToArray(); }
-    static ToolStripItemClickedEventArgs Menu(string text) { return new ToolStripItemClickedEventArgs(new ToolStripMenuItem(text)); }
-
-    void Login() { if (!s.On(() => s.Form.type)) s.On(() => s.Form.login("cookie2=stub-login-1; _tb_token_=tok1")); }
-
     // 推送此单 on the first daily pick, logged in, as a user pushes a deal; returns its title.
     string Push()
     {
-        Login();
+        s.Login();
         s.On(() => { s.Form.tabControl1.SelectedTab = (TabPage)s.Form.doubleBufferListView4.Parent; s.Form.skinComboBox2.SelectedIndex = 0; });
         s.Click("button23_Click");
         Assert.True(Stand.Wait(() => s.On(() => s.Form.doubleBufferListView4.Items.Count) > 0 && !s.Form.threadTwo.IsAlive));
         s.On(() => s.Form.doubleBufferListView4.Items[0].Selected = true);
-        s.Click("meiRiJingXuan_ItemClicked", Menu("推送此单"));
+        s.Menu("meiRiJingXuan_ItemClicked", "推送此单");
         return s.Form.meiRiList[0].Spname;
     }
 
@@ -85,7 +81,7 @@ public class SendingTests
         Assert.Equal("断开连接", s.On(() => s.Form.ljjqrbtn.Text));
         Assert.Equal(Groups, Column(1));
         s.On(() => s.Form.listView5.Items[0].Selected = true);
-        s.Click("qunFaSongShanChu_ItemClicked", Menu("删除"));
+        s.Menu("qunFaSongShanChu_ItemClicked", "删除");
         Assert.Equal(Groups.Skip(1), Column(1));
         s.Click("button12_Click");
         Assert.Equal("连接", s.On(() => s.Form.ljjqrbtn.Text));
@@ -161,10 +157,10 @@ public class SendingTests
         s.Click("listView7_Click");
         Assert.Equal("任务2", s.On(() => s.Form.textBox20.Text));
         Assert.NotNull(s.On(() => s.Form.pictureBox3.Image));
-        s.Click("renWuLieBiaoYouJian_ItemClicked", Menu("删除选中"));
+        s.Menu("renWuLieBiaoYouJian_ItemClicked", "删除选中");
         Assert.Equal(new[] { "任务1", "任务3" }, s.On(() => s.Form.listView7.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text).ToArray()));
         s.On(() => s.Form.listView7.Items[0].Selected = true);
-        s.Click("renWuLieBiaoYouJian_ItemClicked", Menu("全部清空"));
+        s.Menu("renWuLieBiaoYouJian_ItemClicked", "全部清空");
         Assert.Equal(0, s.On(() => s.Form.listView7.Items.Count));
     }
 
@@ -174,7 +170,7 @@ public class SendingTests
     {
         Tasks(3);
         s.On(() => s.Form.listView7.Items[0].Selected = true);
-        s.Click("renWuLieBiaoYouJian_ItemClicked", Menu("删除选中"));
+        s.Menu("renWuLieBiaoYouJian_ItemClicked", "删除选中");
         s.On(() => s.Form.listView7.Items[0].Selected = true);
         s.Click("listView7_Click");
         Assert.Equal("任务2", s.On(() => s.Form.textBox20.Text));
@@ -184,7 +180,7 @@ public class SendingTests
     public void EachGroupGetsLinksWithTheAdZoneChosenInItsCell()
     {
         Connect();
-        Login();
+        s.Login();
         s.On(() => { s.Form.tabControl1.SelectedTab = (TabPage)s.Form.listView5.Parent; s.Form.skinCheckBox1.Checked = true; });
         var cb = s.Form.skinComboBox1;
         var pids = Cat["adzones"].Select(a => (string)a["adzonePid"]).ToArray();

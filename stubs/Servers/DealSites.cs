@@ -2,13 +2,7 @@
 // first body script holds "var searchGoods ={...}"), www.dataoke.com (top_all/top_sell/top_tui
 // lists, the /qlist/ coupon list and item pages), www.haodanku.com (JSON arrays) and
 // www.kutuiyun.com (JSON {g_list}). They list the catalogue items that have a coupon (live or dead,
-// in the alliance or not), in the exact shapes yhqcjModel's parsers read. Coupon-tab feeds
-// (content.getyhqXinList):
-//   [0] http://www.haodanku.com/index/index/nav/1/page/<N>?json=true&api=list   (getHaoDanKu)
-//   [1] http://www.dataoke.com/qlist/?page=<N>        (getDaTaoKeshangpinxinxi(url,"yhq"); item pages
-//       http://www.dataoke.com/item?id=<id> for getDaTaoKeyhqurl)
-//   [2] http://www.kutuiyun.com/index.php?r=l&page=<N>  (getKuTuiYun)
-// The keyword search of getMeiRiYouHuiXinXi: http://www.haodanku.com/index/index/nav/5/keyword/<id or word>?json=true...
+// in the alliance or not), in the exact shapes yhqcjModel's parsers read.
 using System.Text.RegularExpressions;
 
 static class DealSites
