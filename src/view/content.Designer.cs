@@ -1936,7 +1936,7 @@ namespace WindowsFormsApplication1.view
             this.label57.AutoSize = true;
             this.label57.Location = new System.Drawing.Point(178, 640);
             this.label57.Name = "label57";
-            this.label57.Text = "付款金额：";
+            this.label57.Text = "效果预估：";
             // 
             // label68
             // 
@@ -2425,7 +2425,7 @@ namespace WindowsFormsApplication1.view
             this.MinimumSize = new System.Drawing.Size(900, 600);
             this.Name = "content";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "淘客助手";
+            this.Text = "优惠券采集、转链与群发";
             // 
             // events (wired after every property above is set, so no handler runs during start-up)
             // 
