@@ -188,7 +188,7 @@ namespace WindowsFormsApplication1.CaiJi
                     }
                     else if (gouMaiLianJie == "" || gouMaiLianJie == null)
                     {
-                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
+                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, sj, ct._tb_token_, ct.textBox9.Text);
                         msg = CaijiEntity.gettkUrl(ct, wjson1, text);
                         if (ct.checkBox6.Checked == true)
                         {
@@ -303,7 +303,7 @@ namespace WindowsFormsApplication1.CaiJi
                     }
                     else if (gouMaiLianJie == "" || gouMaiLianJie == null)
                     {
-                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
+                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, sj, ct._tb_token_, ct.textBox9.Text);
                         msg = CaijiEntity.gettkUrl(ct, wjson1, text);
                         if (ct.checkBox6.Checked == true)
                         {

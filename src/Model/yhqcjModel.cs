@@ -191,10 +191,10 @@ namespace WindowsFormsApplication1.Model
                 //获取的名称的个数
                 for (int i = 0; i < nodeCollection.Count; i++)
                 {
-                    // [^0-9]+ removes every non-digit, so "¥29" becomes "29"; a decimal point is
-                    // removed too.
-                    string yhmiane = System.Text.RegularExpressions.Regex.Replace(nodeCollection[i].SelectNodes("div//div[@class='goods-price']//p//b")[0].InnerText, "[^0-9]+", "");
-                    string yhqshengyu = System.Text.RegularExpressions.Regex.Replace(nodeCollection[i].SelectNodes(DaTaoKeGoodsQuanpath)[0].InnerText, "[^0-9]+", "");
+                    // [^0-9.]+ removes every non-digit except the decimal point, so "¥29.9" becomes
+                    // "29.9".
+                    string yhmiane = System.Text.RegularExpressions.Regex.Replace(nodeCollection[i].SelectNodes("div//div[@class='goods-price']//p//b")[0].InnerText, "[^0-9.]+", "");
+                    string yhqshengyu = System.Text.RegularExpressions.Regex.Replace(nodeCollection[i].SelectNodes(DaTaoKeGoodsQuanpath)[0].InnerText, "[^0-9.]+", "");
                     WindowsFormsApplication1.Entity.yhqsp yhqspxinxi = new WindowsFormsApplication1.Entity.yhqsp();
                     string msg = nodeCollection[i].SelectNodes("div//span[@class='goods-tit']//a")[0].InnerText;
                     // The anchor text starts with a line break, so "\n.*" takes that break and the
@@ -406,9 +406,8 @@ namespace WindowsFormsApplication1.Model
             try
             {
                 JObject o1 = JObject.Parse(retHtml);
-                // The amount is read into the local retHtml only; the youHuiQuan returned below is
-                // the object constructed above with no properties set here.
-                retHtml = o1["result"]["amount"].ToString();
+                // The amount becomes the returned coupon's Miane; on a failure it stays null.
+                yhqXinxi.Miane = o1["result"]["amount"].ToString();
             }
             catch (Exception)
             {
@@ -482,14 +481,13 @@ namespace WindowsFormsApplication1.Model
             try
             {
                 CookieContainer cookies1 = new CookieContainer();
-                // The cookie string is split on ';' and then each piece on '='; "a=1; b=2" becomes
-                // cookies a and b. Only the text between the first and second '=' is kept as the
-                // value, and an empty piece, such as one after a trailing ';', has no index 1 and
-                // throws.
+                // The cookie string is split on ';' and then each piece at its first '=';
+                // "a=1; b=x==" becomes cookies a and b with the values "1" and "x==". An empty
+                // piece, such as one after a trailing ';', has no index 1 and throws.
                 string[] cookiestr = cookies.Split(';');
                 foreach (string item in cookiestr)
                 {
-                    string[] cookieitem = item.Split('=');
+                    string[] cookieitem = item.Split(new[] { '=' }, 2);
                     Cookie cookie = new Cookie(cookieitem[0].Trim().ToString(), cookieitem[1].Trim().ToString());
                     // Every cookie is given the same fixed parent domain and path "/", so the
                     // container sends them to every host under that domain.
@@ -508,6 +506,8 @@ namespace WindowsFormsApplication1.Model
                 Stream stream1 = response.GetResponseStream();
                 StreamReader reader = new StreamReader(stream1, Encoding.GetEncoding("utf-8"));
                 postData = reader.ReadToEnd();
+                reader.Close();
+                response.Close();
             }
             catch (Exception)
             {
@@ -534,7 +534,7 @@ namespace WindowsFormsApplication1.Model
             string[] cookiestr = cookies.Split(';');
             foreach (string item in cookiestr)
             {
-                string[] cookieitem = item.Split('=');
+                string[] cookieitem = item.Split(new[] { '=' }, 2);
                 Cookie cookie = new Cookie(cookieitem[0].Trim().ToString(), cookieitem[1].Trim().ToString());
                 cookie.Domain = ".alimama.com";
                 cookie.Path = "/";
@@ -564,6 +564,8 @@ namespace WindowsFormsApplication1.Model
                 Stream stream1 = response.GetResponseStream();
                 StreamReader reader = new StreamReader(stream1, Encoding.GetEncoding("utf-8"));
                 retData = reader.ReadToEnd();
+                reader.Close();
+                response.Close();
             }
             catch (System.Net.WebException e)
             {
@@ -674,13 +676,14 @@ namespace WindowsFormsApplication1.Model
                 webResponse = (HttpWebResponse)webRequest.GetResponse();//获取相应
                 // Decodes the response as an image; a body that is not an image throws here, is
                 // caught, and no file is written.
-                bmp = new Bitmap(webResponse.GetResponseStream());//使用流来创建Image得资源
+                using (bmp = new Bitmap(webResponse.GetResponseStream()))//使用流来创建Image得资源
                 using (Stream fs = File.Create(source ?? "")) bmp.Save(fs, bmp.RawFormat);//判断是否为空引用，不为空则保存图片 (经文件流保存: Mono 的 libgdiplus 不认 "\\" 路径)
 
             }
             catch (Exception e)
             {
                 string ss = e.Message;
+                source = "";
             }
 
             // The response is closed on both the success and failure paths; it is null only when
@@ -689,19 +692,18 @@ namespace WindowsFormsApplication1.Model
             {
                 webResponse.Close();//关闭流释放资源
             }
-            // The path is returned even when downloading or saving failed, so the file may not
-            // exist.
+            // A failed download or save returns "", the callers' value for no picture.
             return source;
         }
 
         /*
         * 小雨滴
         * */
-        public static void getalmamaShuJuLiu(string cookies, string url,string name,content ct)
+        public static bool getalmamaShuJuLiu(string cookies, string url,string name,content ct)
         {
             // The target is the data folder under the startup path with the caller's name; that
             // folder is not created here, so if it is missing FileStream throws and the catch
-            // returns without writing.
+            // returns false without writing. True means the whole body was written.
             string filename = System.Windows.Forms.Application.StartupPath + "\\data\\" + name;
             CookieContainer cookies1 = new CookieContainer();
             // Cookie parsing is the same as in getalmamaShuJu but outside the try, so a malformed
@@ -709,7 +711,7 @@ namespace WindowsFormsApplication1.Model
             string[] cookiestr = cookies.Split(';');
             foreach (string item in cookiestr)
             {
-                string[] cookieitem = item.Split('=');
+                string[] cookieitem = item.Split(new[] { '=' }, 2);
                 Cookie cookie = new Cookie(cookieitem[0].Trim().ToString(), cookieitem[1].Trim().ToString());
                 cookie.Domain = ".alimama.com";
                 cookie.Path = "/";
@@ -724,27 +726,29 @@ namespace WindowsFormsApplication1.Model
                 request.KeepAlive = false;
                 request.CookieContainer = cookies1;
                 //获取响应
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                long totalLength = response.ContentLength;
-                Stream stream = response.GetResponseStream();
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                using (Stream stream = response.GetResponseStream())
                 //*  文件流，写入文件
-                Stream filestream = new FileStream(filename, FileMode.Create);
-                byte[] bytes = new byte[1024];
-     
-                // Copies the body in 1024-byte chunks until Read returns 0, writing only the bytes
-                // actually read in each pass.
-                int iBytesSize = stream.Read(bytes, 0, bytes.Length);
-                while (iBytesSize > 0)
+                using (Stream filestream = new FileStream(filename, FileMode.Create))
                 {
-                    filestream.Write(bytes, 0, iBytesSize);
-                    iBytesSize = stream.Read(bytes, 0, bytes.Length);
+                    long totalLength = response.ContentLength;
+                    byte[] bytes = new byte[1024];
+
+                    // Copies the body in 1024-byte chunks until Read returns 0, writing only the
+                    // bytes actually read in each pass.
+                    int iBytesSize = stream.Read(bytes, 0, bytes.Length);
+                    while (iBytesSize > 0)
+                    {
+                        filestream.Write(bytes, 0, iBytesSize);
+                        iBytesSize = stream.Read(bytes, 0, bytes.Length);
+                    }
                 }
-                filestream.Close();
-                stream.Close();           
+                return true;
             }
             catch (Exception e)
             {
                 string ss = e.Message;
+                return false;
             }
            
         }
@@ -769,18 +773,19 @@ namespace WindowsFormsApplication1.Model
                 HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(uri);//发送请求
                 webRequest.Timeout = 180000;       //设定上限为三分钟
                 webResponse = (HttpWebResponse)webRequest.GetResponse();//获取相应
-                bmp = new Bitmap(webResponse.GetResponseStream());//使用流来创建Image得资源
+                using (bmp = new Bitmap(webResponse.GetResponseStream()))//使用流来创建Image得资源
                 using (Stream fs = File.Create(source ?? "")) bmp.Save(fs, bmp.RawFormat);//判断是否为空引用，不为空则保存图片 (经文件流保存: Mono 的 libgdiplus 不认 "\\" 路径)
             }
             catch (Exception e)
             {
                 string ss = e.Message;
+                source = "";
             }
             if (webResponse != null)
             {
                 webResponse.Close();//关闭流释放资源
             }
-            // As in getImage, the path is returned whether or not the save succeeded.
+            // As in getImage, a failed download or save returns "".
             return source;
         }
         /*
@@ -836,8 +841,8 @@ namespace WindowsFormsApplication1.Model
         public static string getYmbUrl(string url)
         {
             string retHtml = "";
-            // The address is appended to the query as it stands, without URL encoding.
-            string ymbapiurl = "http://yqt.so/add?url="+url;
+            // The address is URL-encoded into the query, so its own '&' and '=' stay in it.
+            string ymbapiurl = "http://yqt.so/add?url="+Uri.EscapeDataString(url);
             try
             {
                 Uri uri = new Uri(ymbapiurl);

@@ -403,8 +403,8 @@ namespace WindowsFormsApplication1.view
         /// <summary>
         /// Downloads the commission report for the date range in dateTimePicker2 to
         /// dateTimePicker3, sending only the date parts formatted yyyy-MM-dd. The download helper
-        /// gets the file name 订单报表.xls and this form, and the finished message is set only after
-        /// that call returns on the UI thread.
+        /// gets the file name 订单报表.xls and this form, and the finished or failed message is set only
+        /// after that call returns on the UI thread.
         /// </summary>
         private void skinButton2_Click(object sender, EventArgs e)
         {
@@ -414,8 +414,8 @@ namespace WindowsFormsApplication1.view
                 String cont = cookies;
                 String htmlText = "http://pub.alimama.com/report/getTbkPaymentDetails.json?spm=a219t.7664554.1998457203.56.iF8y9H&queryType=1&payStatus=&DownloadID=DOWNLOAD_REPORT_INCOME_NEW&startTime="
                 + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd") + "&endTime=" + dateTimePicker3.Value.Date.ToString("yyyy-MM-dd");
-                yhqcjModel.getalmamaShuJuLiu(cont, htmlText, "订单报表.xls", this);//订单报表
-                label30.Text = "》》》订单报表下载完毕搜索查询吧。。。。";
+                bool ok = yhqcjModel.getalmamaShuJuLiu(cont, htmlText, "订单报表.xls", this);//订单报表
+                label30.Text = ok ? "》》》订单报表下载完毕搜索查询吧。。。。" : "》》》订单报表下载失败";
             }
             else
             {

@@ -337,9 +337,9 @@ namespace WindowsFormsApplication1.view
             string[] cookie = coogike.Split(';');
             foreach(string cookieone in cookie)
             {
-                // Splits on every '=', so the value kept is only the text between the first and
-                // second '='. A piece with no '=' has one element and its key cannot match.
-                string[] cookietow= cookieone.Split('=');
+                // Splits at the first '=', so the value keeps any '=' of its own. A piece with no
+                // '=' has one element and its key cannot match.
+                string[] cookietow= cookieone.Split(new[] { '=' }, 2);
                 if (cookietow[0].Trim() == "_tb_token_")
                 {
                     //token

@@ -186,15 +186,13 @@ static class Alimama
         await c.Json(new { error_response = new { code = 41, msg = "Invalid arguments", sub_msg = "method " + V("method") } });
     }
 
-    // yqt.so: /add?url=<u> (u is taken raw, the caller does not encode it) and /<code> back to u.
+    // yqt.so: /add?url=<u> (u URL-encoded) and /<code> back to u.
     public static Task Yqt(HttpContext c)
     {
         var p = c.Request.Path.Value;
         if (p == "/add")
         {
-            var qs = c.Request.QueryString.Value ?? "";
-            int k = qs.IndexOf("url=");
-            var u = k < 0 ? "" : Uri.UnescapeDataString(qs[(k + 4)..]);
+            var u = c.Q("url");
             return c.Json(new { url = u == "" ? "" : "http://yqt.so/" + Cat.Code(u, 6) });
         }
         return Cat.Links.TryGetValue(p.TrimStart('/'), out var l) ? c.Redirect(l) : c.NotFound();
