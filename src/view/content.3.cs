@@ -130,9 +130,9 @@ namespace WindowsFormsApplication1.view
                 // The text box is cleared first, so any failure further down leaves it empty
                 // instead of showing the previous item.
                 textBox34.Text = "";
-                // The picture is downloaded synchronously; a failed download jumps to the catch
-                // before any text is built.
-                pictureBox4.Image = Image.FromStream(WebRequest.Create(meiRiList[index - 1].Imgurl).GetResponse().GetResponseStream());
+                // The picture is downloaded synchronously (WebClient closes the response once it is
+                // read); a failed download jumps to the catch before any text is built.
+                pictureBox4.Image = Image.FromStream(new MemoryStream(new WebClient().DownloadData(meiRiList[index - 1].Imgurl)));
                 // When the list holds a keyword-search hit, the stored coupon link and item link
                 // are used whatever skinComboBox2 shows, and the method returns early so the
                 // combo-based branches below are skipped.
@@ -257,7 +257,7 @@ namespace WindowsFormsApplication1.view
             }
             catch (Exception)
             {
-                pictureBox1.Image = null;
+                pictureBox4.Image = null;
                 return;
             }
         }
@@ -449,39 +449,51 @@ namespace WindowsFormsApplication1.view
             // report must be downloaded before searching.
             string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\data\\订单报表.xls;Extended Properties='Excel 8.0;HDR=No;IMEX=1'";
             OleDbConnection conn = new OleDbConnection(strConn);
-            conn.Open();
-            OleDbCommand cmd = new OleDbCommand();
-            cmd.Connection = conn;
-            string sql = "SELECT * FROM [Page1$] where F1 not in(select top 1 F1 from [Page1$]) ";
-            if (textBox36.Text != "")
+            // A report that is missing, locked or unreadable ends the search with a message; the
+            // connection is closed whether the query worked or not.
+            try
             {
-                sql += " and F25=?";
-                cmd.Parameters.AddWithValue("@F25", textBox36.Text);
+                conn.Open();
+                OleDbCommand cmd = new OleDbCommand();
+                cmd.Connection = conn;
+                string sql = "SELECT * FROM [Page1$] where F1 not in(select top 1 F1 from [Page1$]) ";
+                if (textBox36.Text != "")
+                {
+                    sql += " and F25=?";
+                    cmd.Parameters.AddWithValue("@F25", textBox36.Text);
+                }
+                if (skinComboBox3.SelectedIndex > 0)
+                {
+                    sql += " and F9=?";
+                    cmd.Parameters.AddWithValue("@F9", skinComboBox3.Text);
+                }
+                if (textBox37.Text != "")
+                {
+                    sql += " and F4=?";
+                    cmd.Parameters.AddWithValue("@F4", textBox37.Text);
+                }
+                if (skinComboBox4.SelectedIndex > 0)
+                {
+                    sql += " and F30=?";
+                    cmd.Parameters.AddWithValue("@F30", skinComboBox4.Text);
+                }
+                cmd.CommandText = sql;
+                OleDbDataAdapter odda = new OleDbDataAdapter(cmd);
+                DataSet ds = new DataSet();
+                // The table is named Sheet1 in the DataSet only, and dingDan receives it by that
+                // name; the query itself reads sheet Page1.
+                odda.Fill(ds, "Sheet1");
+                DataTable dt = ds.Tables["Sheet1"];
+                Invoke(new AddDingDanDelegate(dingDan), new object[] { dt });
             }
-            if (skinComboBox3.SelectedIndex > 0)
+            catch (Exception e)
             {
-                sql += " and F9=?";
-                cmd.Parameters.AddWithValue("@F9", skinComboBox3.Text);
+                label30.Text = "》》》查询失败：" + e.Message;
             }
-            if (textBox37.Text != "")
+            finally
             {
-                sql += " and F4=?";
-                cmd.Parameters.AddWithValue("@F4", textBox37.Text);
+                conn.Close();
             }
-            if (skinComboBox4.SelectedIndex > 0)
-            {
-                sql += " and F30=?";
-                cmd.Parameters.AddWithValue("@F30", skinComboBox4.Text);
-            }
-            cmd.CommandText = sql;
-            OleDbDataAdapter odda = new OleDbDataAdapter(cmd);
-            DataSet ds = new DataSet();
-            // The table is named Sheet1 in the DataSet only, and dingDan receives it by that name;
-            // the query itself reads sheet Page1.
-            odda.Fill(ds, "Sheet1");
-            conn.Close();
-            DataTable dt = ds.Tables["Sheet1"];
-            Invoke(new AddDingDanDelegate(dingDan), new object[] { dt });
         }
         /// <summary>
         /// Column indices are zero-based, so dt column 8 is sheet column F9, the order status
@@ -709,16 +721,17 @@ namespace WindowsFormsApplication1.view
         /// <summary>
         /// Reads the affiliate coupon sheet data\LMQD.xls. The row limit from textBox38 goes
         /// through int.Parse before being joined into the SQL, so only an integer can end up after
-        /// TOP. An empty or non-numeric value throws and is swallowed by the catch, leaving the
-        /// view empty.
+        /// TOP. An empty or non-numeric value, like any other failure, ends the search with a
+        /// message in label30, and the connection is closed either way.
         /// </summary>
         public void getLianMengExcleMsg()
         {
+            OleDbConnection conn = null;
             try
             {
                 label30.Text = "》》》正在进行条件搜索查询。。。";
                 string strConn = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\data\\LMQD.xls" + "; Extended Properties='Excel 8.0;HDR=No;IMEX=1'";
-                OleDbConnection conn = new OleDbConnection(strConn);
+                conn = new OleDbConnection(strConn);
                 conn.Open();
                 int top = int.Parse(textBox38.Text);
                 OleDbCommand cmd = new OleDbCommand();
@@ -739,13 +752,16 @@ namespace WindowsFormsApplication1.view
                 // Invoke waits until the rows are added, so the connection is closed only after
                 // the data is shown.
                 Invoke(new AddDingDanDelegate(lianMengShangPin), new object[] { dt });
-                conn.Close();
                 odda.Dispose();
                 ds.Dispose();
             }
-            catch (Exception)
+            catch (Exception e)
             {
-
+                label30.Text = "》》》查询失败：" + e.Message;
+            }
+            finally
+            {
+                if (conn != null) conn.Close();
             }
         }
         /// <summary>
@@ -773,6 +789,7 @@ namespace WindowsFormsApplication1.view
                 yp.GouMaiLianJie = dt.Rows[i][3].ToString();
                 yp.Imgurl = dt.Rows[i][2].ToString();
                 yp.Spyuanjia = dt.Rows[i][6].ToString();
+                yp.Spjuanhou = dt.Rows[i][9].ToString();
                 yp.Yhmiane = dt.Rows[i][17].ToString();
                 yp.Yhqshengyu = dt.Rows[i][16].ToString();
                 yp.Yongjin = dt.Rows[i][8].ToString();
@@ -810,13 +827,13 @@ namespace WindowsFormsApplication1.view
                 int index = Convert.ToInt32(doubleBufferListView6.Items[doubleBufferListView6.SelectedIndices[0]].Text);
                 try
                 {
-                    pictureBox5.Image = Image.FromStream(WebRequest.Create(lianMeng[index - 1].Imgurl).GetResponse().GetResponseStream());
+                    pictureBox5.Image = Image.FromStream(new MemoryStream(new WebClient().DownloadData(lianMeng[index - 1].Imgurl)));
                     StringBuilder sb = new StringBuilder(lianMeng[index - 1].Spname);
                     sb.Append(Environment.NewLine);
                     sb.Append("原价：");
                     sb.Append(lianMeng[index - 1].Spyuanjia);
                     sb.Append("  卷后：");
-                    sb.Append(lianMeng[index - 1].Yhmiane);
+                    sb.Append(lianMeng[index - 1].Spjuanhou);
                     sb.Append(Environment.NewLine);
                     sb.Append("抢购地址：");
                     sb.Append(lianMeng[index - 1].GouMaiLianJie);
@@ -826,15 +843,15 @@ namespace WindowsFormsApplication1.view
                 }
                 catch (Exception)
                 {
-                    pictureBox1.Image = null;
+                    pictureBox5.Image = null;
                     return;
                 }
             }
             try
             {
-                // Abort is wrapped in an empty catch, so any exception it raises is swallowed
-                // here.
-                threadTwo.Abort();
+                // Ends this worker's own thread, not whatever threadTwo holds by now (a push may
+                // have taken the field since the click).
+                Thread.CurrentThread.Abort();
             }
             catch (Exception)
             {

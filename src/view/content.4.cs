@@ -101,7 +101,7 @@ namespace WindowsFormsApplication1.view
             {
                 Directory.CreateDirectory(path);
             }
-            if (!File.Exists(path + "\\shouYe.ini"))
+            if (!File.Exists(path + "\\qunCaiPeiZhi.ini"))
             {
                 FileStream stream = File.Create(path + "\\qunCaiPeiZhi.ini");
                 stream.Close();
@@ -118,7 +118,7 @@ namespace WindowsFormsApplication1.view
             {
                 Directory.CreateDirectory(path);
             }
-            if (!File.Exists(path + "\\shouYe.ini"))
+            if (!File.Exists(path + "\\qunCaiPeiZhi.ini"))
             {
                 FileStream stream = File.Create(path + "\\qunCaiPeiZhi.ini");
                 stream.Close();
@@ -135,7 +135,7 @@ namespace WindowsFormsApplication1.view
             {
                 Directory.CreateDirectory(path);
             }
-            if (!File.Exists(path + "\\shouYe.ini"))
+            if (!File.Exists(path + "\\qunCaiPeiZhi.ini"))
             {
                 FileStream stream = File.Create(path + "\\qunCaiPeiZhi.ini");
                 stream.Close();
@@ -151,7 +151,7 @@ namespace WindowsFormsApplication1.view
             {
                 Directory.CreateDirectory(path);
             }
-            if (!File.Exists(path + "\\shouYe.ini"))
+            if (!File.Exists(path + "\\qunCaiPeiZhi.ini"))
             {
                 FileStream stream = File.Create(path + "\\qunCaiPeiZhi.ini");
                 stream.Close();
@@ -168,7 +168,7 @@ namespace WindowsFormsApplication1.view
             {
                 Directory.CreateDirectory(path);
             }
-            if (!File.Exists(path + "\\shouYe.ini"))
+            if (!File.Exists(path + "\\qunCaiPeiZhi.ini"))
             {
                 FileStream stream = File.Create(path + "\\qunCaiPeiZhi.ini");
                 stream.Close();
@@ -185,7 +185,7 @@ namespace WindowsFormsApplication1.view
             {
                 Directory.CreateDirectory(path);
             }
-            if (!File.Exists(path + "\\shouYe.ini"))
+            if (!File.Exists(path + "\\qunCaiPeiZhi.ini"))
             {
                 FileStream stream = File.Create(path + "\\qunCaiPeiZhi.ini");
                 stream.Close();
@@ -202,7 +202,7 @@ namespace WindowsFormsApplication1.view
             {
                 Directory.CreateDirectory(path);
             }
-            if (!File.Exists(path + "\\shouYe.ini"))
+            if (!File.Exists(path + "\\qunCaiPeiZhi.ini"))
             {
                 FileStream stream = File.Create(path + "\\qunCaiPeiZhi.ini");
                 stream.Close();

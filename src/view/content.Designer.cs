@@ -51,6 +51,7 @@ namespace WindowsFormsApplication1.view
         private bool btnFaSong = true;
         private bool isTirme = false;
         private int listCount = 0;
+        private int listLunCi = 0;
         private bool mryhss = false;
         /// <summary>Caption of the menu item that started senYhqFaSong.</summary>
         private string itemtext;

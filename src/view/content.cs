@@ -161,8 +161,8 @@ namespace WindowsFormsApplication1.view
         /// <summary>
         /// Adds a collected message to listView4 and adds a matching object, built from the same
         /// message, the token and the new row's column index 5, to getqunneicaiji. Each call
-        /// appends to both. The first call starts the listviewAdd worker; after that qunCaiJiFaSong
-        /// is true, so later calls only append.
+        /// appends to both. The first call starts the listviewAdd worker; while qunCaiJiFaSong is
+        /// true, later calls only append.
         /// </summary>
         public void yanShiSenMsg(string url, JObject getMsg)
         {
@@ -185,8 +185,9 @@ namespace WindowsFormsApplication1.view
         }
               
         /// <summary>
-        /// Worker body. Without a logged-in affiliate account (type false) it shows a prompt and
-        /// returns. Otherwise it calls caiJiFaSong again and again until another thread sets
+        /// Worker body. Without a logged-in affiliate account (type false) it shows a prompt, clears
+        /// qunCaiJiFaSong so the next collected message starts a worker again, and returns.
+        /// Otherwise it calls caiJiFaSong again and again until another thread sets
         /// qunCaiJiFaSong to false. The loop itself adds no delay between calls.
         /// </summary>
         public void listviewAdd()
@@ -194,6 +195,7 @@ namespace WindowsFormsApplication1.view
             if (!type)
             {
                 MessageBox.Show("请登录阿里妈妈否则无法转换连接。", "提示");
+                qunCaiJiFaSong = false;
             }
             else
             {
@@ -395,14 +397,16 @@ namespace WindowsFormsApplication1.view
         }
 
         /// <summary>
-        /// Clears the combo before getpid appends again, so names are not duplicated and combo
-        /// positions stay in step with the pagelist in the new getpidJson.
+        /// Clears the combos before getpid appends again (skinComboBox4 keeps its first entry,
+        /// 全部推广位), so names are not duplicated and combo positions stay in step with the
+        /// pagelist in the new getpidJson.
         /// </summary>
         private void button7_Click(object sender, EventArgs e)
         {
             if (type)
             {
                 this.cboTuiGuangWeiName.Items.Clear();
+                while (this.skinComboBox4.Items.Count > 1) this.skinComboBox4.Items.RemoveAt(1);
                 getpid();
             }
             else
@@ -530,8 +534,8 @@ namespace WindowsFormsApplication1.view
                     // youHuiQuanCaiJi_ItemClicked treats an empty textBox1 as a lost image link
                     // and refuses to push.
                     this.textBox1.Text = "";
-                    WebRequest wr = WebRequest.Create(getyhsp[pd - 1].Imgurl);
-                    pictureBox1.Image = System.Drawing.Image.FromStream(wr.GetResponse().GetResponseStream());
+                    // WebClient closes the response once the picture is read into memory.
+                    pictureBox1.Image = System.Drawing.Image.FromStream(new MemoryStream(new WebClient().DownloadData(getyhsp[pd - 1].Imgurl)));
                     if (this.comboBox3.SelectedIndex == 0)
                     {
                         StringBuilder sb = new StringBuilder(getyhsp[pd - 1].Spname);
@@ -597,9 +601,9 @@ namespace WindowsFormsApplication1.view
             }
             try
             {
-                // Aborts whatever thread threadTwo holds whenever an item is shown. Any exception,
-                // for example when no thread was ever assigned, is ignored.
-                threadTwo.Abort();
+                // Ends this worker's own thread, not whatever threadTwo holds by now (another job,
+                // such as the listviewAdd worker, may have taken the field since the click).
+                Thread.CurrentThread.Abort();
             }
             catch (Exception)
             {
@@ -670,7 +674,13 @@ namespace WindowsFormsApplication1.view
             string cd;
             string[] fsy = new string[2];
             // pd is the 1-based number shown in the first selected row, so s[pd - 1] is the chosen
-            // item. yy keeps the selection count for the check further down.
+            // item. yy keeps the selection count for the check further down; with no row
+            // selected the prompt comes before any row is read.
+            if ((tsType.ToString() == "yhq" ? yhqcjlist : doubleBufferListView4).SelectedIndices.Count == 0)
+            {
+                MessageBox.Show("请选中一条商品信息", "提示");
+                return;
+            }
             if (tsType.ToString() == "yhq")
             {
                 yy = yhqcjlist.SelectedIndices.Count;

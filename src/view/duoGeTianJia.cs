@@ -4,8 +4,10 @@
  * in order. For each row it builds the message text from the matching yhqsp entry, resolves the
  * coupon and product links, and checks the product through CaijiEntity lookups. A product that
  * fails any check is skipped. The progress bar's Maximum drops by one for each skipped product, so
- * Value reaching Maximum marks the last success and closes the dialog. Both the source list and
- * the parent form come from the ct and types fields, which must be set before showing.
+ * Value reaching Maximum marks the last success and closes the dialog; a skipped last product
+ * closes it after the loop. The thread changes the dialog's and the form's controls through
+ * Invoke, on their own thread. Both the source list and the parent form come from the ct and
+ * types fields, which must be set before showing.
  */
 using CCWin;
 using Newtonsoft.Json.Linq;
@@ -47,7 +49,7 @@ namespace WindowsFormsApplication1.view {
         /// </summary>
         public void setRenWuList() {
             // With no checked rows Maximum is 0, the loop adds nothing and the dialog stays open.
-            this.skinProgressBar1.Maximum = this.ct.doubleBufferListView4.CheckedItems.Count;
+            Invoke(new Action(() => this.skinProgressBar1.Maximum = this.ct.doubleBufferListView4.CheckedItems.Count));
             List<yhqsp> meiri = this.ct.meiRiList;
             String[] url;
             String dsttitle, dst;
@@ -56,7 +58,7 @@ namespace WindowsFormsApplication1.view {
             int j = 1;
             for (int i = 0; i < this.ct.doubleBufferListView4.Items.Count; i++) {
                 if (this.ct.doubleBufferListView4.Items[i].Checked) {
-                    this.label2.Text = "正在转换第" + j + "条商品，一共有" + this.ct.doubleBufferListView4.CheckedItems.Count + "条商品";
+                    Invoke(new Action(() => this.label2.Text = "正在转换第" + j + "条商品，一共有" + this.ct.doubleBufferListView4.CheckedItems.Count + "条商品"));
                     Thread.Sleep(2500);
                     // Row text is read as a 1-based position in meiri, so text "3" selects
                     // meiri[2]; text that is not a number throws here on the worker thread.
@@ -78,10 +80,12 @@ namespace WindowsFormsApplication1.view {
                     // the product is skipped and Maximum shrinks so the close check still lines
                     // up.
                     if (url[0] == "false") {
-                        this.label2.Text = "此商品优惠券已领取完或者已经下架。";
-                        this.ct.label30.Text = "》》》此商品优惠券已领取完或者已经下架。";
-                        j++;
-                        this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        Invoke(new Action(() => {
+                            this.label2.Text = "此商品优惠券已领取完或者已经下架。";
+                            this.ct.label30.Text = "》》》此商品优惠券已领取完或者已经下架。";
+                            j++;
+                            this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        }));
                         // Keeps the skip message on screen for a second before the next product.
                         Thread.Sleep(1000);
                         continue;
@@ -102,7 +106,7 @@ namespace WindowsFormsApplication1.view {
                     titleFX.Append(url[1]);
 
                     dsttitle = titleFX.ToString();
-                    this.ct.label30.Text = "》》》正在转换淘客链接。。。。";
+                    Invoke(new Action(() => this.ct.label30.Text = "》》》正在转换淘客链接。。。。"));
                     // Image URL is resolved up front and stored in the fifth column of the queued
                     // row.
                     String imgurl = yhqcjModel.getImage(meiri[ii - 1].Imgurl);
@@ -115,34 +119,40 @@ namespace WindowsFormsApplication1.view {
                     try {
                         json1 = JObject.Parse(CaijiEntity.getChaoJiSouSuo(zizhuaglianjie, ct._tb_token_));
                     } catch (Exception ex1) {
-                        this.label2.Text = "此商品无效或没有加入淘宝联盟。";
-                        this.ct.label30.Text = "》》》此商品无效或没有加入淘宝联盟。";
-                        j++;
-                        this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        Invoke(new Action(() => {
+                            this.label2.Text = "此商品无效或没有加入淘宝联盟。";
+                            this.ct.label30.Text = "》》》此商品无效或没有加入淘宝联盟。";
+                            j++;
+                            this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        }));
                         Thread.Sleep(1000);
                         continue;
                     }
                     // An empty pageList in the reply means the search found nothing, handled the
                     // same way as a failed lookup.
                     if (json1["data"]["pageList"].ToString() == "") {
-                        this.label2.Text = "此商品无效或没有加入淘宝联盟。";
-                        this.ct.label30.Text = "》》》此商品无效或没有加入淘宝联盟。";
-                        j++;
-                        this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        Invoke(new Action(() => {
+                            this.label2.Text = "此商品无效或没有加入淘宝联盟。";
+                            this.ct.label30.Text = "》》》此商品无效或没有加入淘宝联盟。";
+                            j++;
+                            this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        }));
                         Thread.Sleep(1000);
                         continue;
                     }
                     // ifYouHuiQuan is evaluated first, so it is always called, but its false
                     // result only skips the product when skinCheckBox2 is checked.
                     if(CaijiEntity.ifYouHuiQuan(url[0],zizhuaglianjie, ct.tboTuiGuangWeiId.Text) == false&& ct.skinCheckBox2.Checked) {
-                        this.label2.Text = "优惠券链接失效。";
-                        this.ct.label30.Text = "》》》此商品优惠券失效。";
-                        j++;
-                        this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        Invoke(new Action(() => {
+                            this.label2.Text = "优惠券链接失效。";
+                            this.ct.label30.Text = "》》》此商品优惠券失效。";
+                            j++;
+                            this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        }));
                         Thread.Sleep(1000);
                         continue;
                     }
-                    this.label2.Text = "第" + j + "条商品转换成功准备添加到任务列表";
+                    Invoke(new Action(() => this.label2.Text = "第" + j + "条商品转换成功准备添加到任务列表"));
                     // Without cookies a message box is shown for this product instead of queuing
                     // it, yet the counters and progress below still advance.
                     if (ct.cookies != null) {
@@ -152,8 +162,8 @@ namespace WindowsFormsApplication1.view {
                         if (this.ct.textBox5.Text != "") {
                             dst = dst + Environment.NewLine + this.ct.textBox5.Text;
                         }
-                        this.ct.label30.Text = "》》》淘客链接转换完毕。。。。";
-                        this.ct.label30.Text = "》》》正在添加到任务列表。。。。";
+                        Invoke(new Action(() => this.ct.label30.Text = "》》》淘客链接转换完毕。。。。"));
+                        Invoke(new Action(() => this.ct.label30.Text = "》》》正在添加到任务列表。。。。"));
                         // Queued row columns: running number (current count plus one), message,
                         // source label, unsent status, image URL.
                         ListViewItem item = new ListViewItem();
@@ -162,21 +172,25 @@ namespace WindowsFormsApplication1.view {
                         item.SubItems.Add("每日精选");
                         item.SubItems.Add("未发送");
                         item.SubItems.Add(imgurl);
-                        ct.listView7.Items.Add(item);
-                        this.ct.label30.Text = "》》》已加到任务列表。。。。";
-                        this.label2.Text = "第" + j + "条商品已添加到任务列表";
+                        Invoke(new Action(() => ct.listView7.Items.Add(item)));
+                        Invoke(new Action(() => this.ct.label30.Text = "》》》已加到任务列表。。。。"));
+                        Invoke(new Action(() => this.label2.Text = "第" + j + "条商品已添加到任务列表"));
                     } else {
                         MessageBox.Show("请登录阿里妈妈帐号在进行推送。", "友情提示");
                     }
                     j++;
-                    this.skinProgressBar1.Value += 1;
+                    Invoke(new Action(() => this.skinProgressBar1.Value += 1));
                     // Example: three checked rows with one skipped give Maximum 2, so the second
                     // success closes and disposes the dialog.
                     if (this.skinProgressBar1.Value == this.skinProgressBar1.Maximum) {
-                        this.Close();
-                        Dispose();
+                        Invoke(new Action(() => { this.Close(); Dispose(); }));
                     }
                 }
+            }
+            // The last checked product was skipped, so the check above was never reached: every
+            // row is done and the dialog closes here (closing it ends this thread).
+            if (j > 1) {
+                Invoke(new Action(() => { this.Close(); Dispose(); }));
             }
         }
 
@@ -185,14 +199,14 @@ namespace WindowsFormsApplication1.view {
         /// link source from comboBox3 and tags queued rows with the coupon-collection label.
         /// </summary>
         public void setYouHuiRenWuList() {
-            this.skinProgressBar1.Maximum = this.ct.yhqcjlist.CheckedItems.Count;
+            Invoke(new Action(() => this.skinProgressBar1.Maximum = this.ct.yhqcjlist.CheckedItems.Count));
             List<yhqsp> meiri = this.ct.getyhsp;
             String[] url;//[0]领券链接  [1]商品链接
             String dsttitle, dst;
             int j = 1;
             for (int i = 0; i < this.ct.yhqcjlist.Items.Count; i++) {
                 if (this.ct.yhqcjlist.Items[i].Checked) {
-                    this.label2.Text = "正在转换第" + j + "条商品，一共有" + this.ct.yhqcjlist.CheckedItems.Count + "条商品";
+                    Invoke(new Action(() => this.label2.Text = "正在转换第" + j + "条商品，一共有" + this.ct.yhqcjlist.CheckedItems.Count + "条商品"));
                     Thread.Sleep(2500);
                     int ii = Convert.ToInt32(this.ct.yhqcjlist.Items[i].Text);
                     // Index 0 and any index above 1 use the stored links and append SpXiangXiMsg
@@ -250,74 +264,86 @@ namespace WindowsFormsApplication1.view {
                     }
                     // From here the checks, skips and queuing match setRenWuList step for step.
                     if (url[0] == "false") {
-                        this.label2.Text = "此商品优惠券已领取完或者已经下架。";
-                        this.ct.label30.Text = "》》》此商品优惠券已领取完或者已经下架。";
-                        j++;
-                        this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        Invoke(new Action(() => {
+                            this.label2.Text = "此商品优惠券已领取完或者已经下架。";
+                            this.ct.label30.Text = "》》》此商品优惠券已领取完或者已经下架。";
+                            j++;
+                            this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        }));
                         Thread.Sleep(1000);
                         continue;
                     }
-                    this.ct.label30.Text = "》》》正在转换淘客链接。。。。";
+                    Invoke(new Action(() => this.ct.label30.Text = "》》》正在转换淘客链接。。。。"));
                     String imgurl = yhqcjModel.getImage(meiri[ii - 1].Imgurl);
                     JObject json1;
                     string zizhuaglianjie = CaijiEntity.getUrlNumber(url[1]);
                     try {
                         json1 = JObject.Parse(CaijiEntity.getChaoJiSouSuo(zizhuaglianjie, ct._tb_token_));
                     } catch (Exception ex1) {
-                        this.label2.Text = "此商品无效或没有加入淘宝联盟。";
-                        this.ct.label30.Text = "》》》此商品无效或没有加入淘宝联盟。";
-                        j++;
-                        this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        Invoke(new Action(() => {
+                            this.label2.Text = "此商品无效或没有加入淘宝联盟。";
+                            this.ct.label30.Text = "》》》此商品无效或没有加入淘宝联盟。";
+                            j++;
+                            this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        }));
                         Thread.Sleep(1000);
                         continue;
                     }
                     if (json1["data"]["pageList"].ToString() == "") {
-                        this.label2.Text = "此商品无效或没有加入淘宝联盟。";
-                        this.ct.label30.Text = "》》》此商品无效或没有加入淘宝联盟。";
-                        j++;
-                        this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        Invoke(new Action(() => {
+                            this.label2.Text = "此商品无效或没有加入淘宝联盟。";
+                            this.ct.label30.Text = "》》》此商品无效或没有加入淘宝联盟。";
+                            j++;
+                            this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        }));
                         Thread.Sleep(1000);
                         continue;
                     }
                     // As in setRenWuList, the coupon check only rejects the product while
                     // skinCheckBox2 is checked.
                     if (CaijiEntity.ifYouHuiQuan(url[0], zizhuaglianjie, ct.tboTuiGuangWeiId.Text) == false && ct.skinCheckBox2.Checked) {
-                        this.label2.Text = "优惠券链接失效。";
-                        this.ct.label30.Text = "》》》此商品优惠券失效。";
-                        j++;
-                        this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        Invoke(new Action(() => {
+                            this.label2.Text = "优惠券链接失效。";
+                            this.ct.label30.Text = "》》》此商品优惠券失效。";
+                            j++;
+                            this.skinProgressBar1.Maximum = this.skinProgressBar1.Maximum - 1;
+                        }));
                         Thread.Sleep(1000);
                         continue;
                     }
-                    this.label2.Text = "第" + j + "条商品转换成功准备添加到任务列表";
+                    Invoke(new Action(() => this.label2.Text = "第" + j + "条商品转换成功准备添加到任务列表"));
                     if (ct.cookies != null) {
                         dst = WangZhanCaiJi.rengWuLieBiaoZhuanHuan(ct, meiri, url, zizhuaglianjie, json1, dsttitle, ii);
                         if (this.ct.textBox5.Text != "") {
                             dst = dst + Environment.NewLine + this.ct.textBox5.Text;
                         }
-                        this.ct.label30.Text = "》》》淘客链接转换完毕。。。。";
-                        this.ct.label30.Text = "》》》正在添加到任务列表。。。。";
+                        Invoke(new Action(() => this.ct.label30.Text = "》》》淘客链接转换完毕。。。。"));
+                        Invoke(new Action(() => this.ct.label30.Text = "》》》正在添加到任务列表。。。。"));
                         ListViewItem item = new ListViewItem();
                         item.Text = (ct.listView7.Items.Count + 1).ToString();
                         item.SubItems.Add(dst);
                         item.SubItems.Add("优惠券采集");
                         item.SubItems.Add("未发送");
                         item.SubItems.Add(imgurl);
-                        ct.listView7.Items.Add(item);
-                        this.ct.label30.Text = "》》》已加到任务列表。。。。";
-                        this.label2.Text = "第" + j + "条商品已添加到任务列表";
+                        Invoke(new Action(() => ct.listView7.Items.Add(item)));
+                        Invoke(new Action(() => this.ct.label30.Text = "》》》已加到任务列表。。。。"));
+                        Invoke(new Action(() => this.label2.Text = "第" + j + "条商品已添加到任务列表"));
                     } else {
                         MessageBox.Show("请登录阿里妈妈帐号在进行推送。", "友情提示");
                     }
                     j++;
-                    this.skinProgressBar1.Value += 1;
+                    Invoke(new Action(() => this.skinProgressBar1.Value += 1));
                     // Closes and disposes the dialog once every product not skipped has been
                     // queued.
                     if (this.skinProgressBar1.Value == this.skinProgressBar1.Maximum) {
-                        this.Close();
-                        Dispose();
+                        Invoke(new Action(() => { this.Close(); Dispose(); }));
                     }
                 }
+            }
+            // The last checked product was skipped, so the check above was never reached: every
+            // row is done and the dialog closes here (closing it ends this thread).
+            if (j > 1) {
+                Invoke(new Action(() => { this.Close(); Dispose(); }));
             }
         }
 
@@ -351,11 +377,15 @@ namespace WindowsFormsApplication1.view {
         private System.ComponentModel.IContainer components = null;
 
         /// <summary>
-        /// Releases the designer components before the base form's own disposal.
+        /// Releases the designer components before the base form's own disposal, and ends the
+        /// batch thread, so a dialog closed by its close box stops touching its controls.
         /// </summary>
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();
+            }
+            if (disposing && threadTwo != null) {
+                threadTwo.Abort();
             }
             base.Dispose(disposing);
         }
