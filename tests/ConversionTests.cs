@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
 using WindowsFormsApplication1.CaiJi;
 using WindowsFormsApplication1.Entity;
+using WindowsFormsApplication1.Model;
 using WindowsFormsApplication1.view;
 using Xunit;
 
@@ -47,6 +48,25 @@ public class ConversionTests
         new System.Threading.Thread(() => new louginalmm { o = s.Form }.Show()).Start();
         Assert.True(Stand.Wait(() => s.On(() => Application.OpenForms.OfType<louginalmm>().Any(f => f.Visible))));
         s.On(() => Application.OpenForms.OfType<louginalmm>().ToList().ForEach(f => f.Close()));
+        // a cookie value with '=' of its own is sent whole
+        Assert.Equal("测试推手", s.On(() => s.Form.login("cookie2=c3R1Yi0y==; _tb_token_=tok1")));
+        // 刷新推广位 lists each ad zone once, after the order report's 全部推广位
+        s.Click("button7_Click");
+        Assert.Equal(new[] { "全部推广位", "QQ群推广", "微信群推广", "网站推广" }, s.On(() => s.Form.skinComboBox4.Items.Cast<object>().Select(o => o.ToString()).ToArray()));
+        Assert.Equal(3, s.On(() => s.Form.cboTuiGuangWeiName.Items.Count));
+    }
+
+    // A short link keeps the whole query of its link, coupon information keeps its amount, and a
+    // picture that can't be had gives no path.
+    [Fact]
+    public void ShortLinkCouponInfoAndPictureKeepWhatTheyGot()
+    {
+        string u = Quan + "1&itemId=520000000001";
+        var r = (System.Net.HttpWebRequest)System.Net.WebRequest.Create(yhqcjModel.getYmbUrl(u));
+        r.AllowAutoRedirect = false;
+        using (var a = r.GetResponse()) Assert.Equal(u, a.Headers["Location"]);
+        Assert.Equal("20", yhqcjModel.getYouHuiQuanXinXi("http://uland.taobao.com/cp/coupon?activityId=a1c0de0001&itemId=520000000001").Miane);
+        Assert.Equal("", yhqcjModel.getImage("http://img.alicdn.com/bao/none.png"));
     }
 
     [Fact]

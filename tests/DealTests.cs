@@ -1,7 +1,9 @@
 // The coupon collection tab (comboBox3, yhqcjlist) and the daily picks tab (skinComboBox2,
 // doubleBufferListView4), through the form's own handlers against the deal-site stand-ins.
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using WindowsFormsApplication1.view;
 using Xunit;
 
 [Collection("program")]
@@ -30,7 +32,7 @@ public class DealTests
     // Mono keeps no selection in a list whose tab was never shown.
     void Select(ListView l, int row) { s.On(() => { s.Form.tabControl1.SelectedTab = (TabPage)l.Parent; l.Items[row].Selected = true; }); }
 
-    // getclike ends by aborting threadTwo, so it must be done before another job takes threadTwo.
+    // getclike runs on threadTwo, so it must be done before another job takes threadTwo.
     void Preview(int row)
     {
         s.On(() => s.Form.textBox1.Text = "");
@@ -87,6 +89,15 @@ public class DealTests
             Assert.StartsWith(s.Form.meiRiList[6].Spname, s.Form.textBox34.Text);
             Assert.NotNull(s.Form.pictureBox4.Image);
         }
+        // dataoke's prices keep their decimals: 69.9 less a 15 coupon
+        Assert.Contains(s.Form.meiRiList, m => m.Spname == "儿童益智大颗粒积木120块" && m.Spjuanhou == "54.9" && m.Spyuanjia == "69.9");
+        // a pick whose picture link is dead: the picture goes with the text
+        s.Form.meiRiList[5].Imgurl = "http://img.alicdn.com/bao/none.png";
+        Select(s.Form.doubleBufferListView4, 5);
+        s.Click("doubleBufferListView4_Click");
+        Assert.True(Stand.Wait(() => !s.Form.threadTwo.IsAlive));
+        Assert.Equal("", s.On(() => s.Form.textBox34.Text));
+        Assert.Null(s.On(() => s.Form.pictureBox4.Image));
     }
 
     [Fact]
@@ -131,9 +142,18 @@ public class DealTests
         s.Click("youHuiQuanCaiJi_ItemClicked", new ToolStripItemClickedEventArgs(s.Form.yhqcjlist.ContextMenuStrip.Items[0]));
         Assert.True(Stand.Wait(() => Stand.Get("/robot/log").Contains("mm_12345678_")));
         Assert.Contains(s.Form.getyhsp[0].Spname, Stand.Get("/robot/log"));
+        // the preview's text is still there, but no row is selected any more
+        lock (s.Prompts) s.Prompts.Clear();
+        s.On(() => s.Form.yhqcjlist.SelectedItems.Clear());
+        s.Click("youHuiQuanCaiJi_ItemClicked", new ToolStripItemClickedEventArgs(s.Form.yhqcjlist.ContextMenuStrip.Items[0]));
+        Assert.True(Stand.Wait(() => s.Prompts.ToList().Any(p => p.Contains("请选中一条商品信息"))));
     }
 
-    // Daily picks sorted by popularity end with the dead coupon and then the item not in the alliance.
+    bool BatchOpen() { return s.On(() => Application.OpenForms.OfType<duoGeTianJia>().Any()); }
+
+    // Daily picks sorted by popularity end with the dead coupon and then the item not in the
+    // alliance; the batch changes the controls only on their own thread (Mono throws otherwise
+    // while the check is on) and closes its dialog after the skipped last row.
     [Fact]
     public void BatchQueuesCheckedRowsSkippingDeadAndNonAlliance()
     {
@@ -145,13 +165,35 @@ public class DealTests
         s.Click("button24_Click");
         int n = Rows(s.Form.listView7);
         s.On(() => { s.Form.skinCheckBox2.Checked = true; s.Form.label30.Text = ""; });
-        s.Click("button26_Click");
-        Assert.True(Stand.Wait(() => s.Form.label30.Text.Contains("没有加入淘宝联盟"), 60));
+        Control.CheckForIllegalCrossThreadCalls = true;
+        try
+        {
+            s.Click("button26_Click");
+            Assert.True(Stand.Wait(() => s.Form.label30.Text.Contains("没有加入淘宝联盟"), 60));
+            Assert.True(Stand.Wait(() => !BatchOpen()));
+        }
+        finally { Control.CheckForIllegalCrossThreadCalls = false; }
         s.On(() => s.Form.skinCheckBox2.Checked = false);
         var q = s.On(() => s.Form.listView7.Items.Cast<ListViewItem>().Skip(n).Select(r => r.SubItems[1].Text).ToList());
         Assert.Equal(5, q.Count);
         Assert.All(q, t => Assert.Contains("mm_12345678_", t));
-        foreach (Form f in s.On(() => Application.OpenForms.OfType<WindowsFormsApplication1.view.duoGeTianJia>().ToList()))
-            s.On(() => f.Close());
+    }
+
+    // The batch dialog closed with its close box queues nothing more.
+    [Fact]
+    public void BatchClosedWhileRunningQueuesNoMore()
+    {
+        s.Login();
+        Daily(0);
+        s.Click("button24_Click");
+        int n = Rows(s.Form.listView7);
+        s.Click("button26_Click");
+        Assert.True(Stand.Wait(() => Rows(s.Form.listView7) > n, 30));
+        s.On(() => Application.OpenForms.OfType<duoGeTianJia>().Single().Close());
+        n = Rows(s.Form.listView7);
+        Thread.Sleep(5000);
+        Assert.Equal(n, Rows(s.Form.listView7));
+        Assert.False(BatchOpen());
+        s.Click("button25_Click");
     }
 }

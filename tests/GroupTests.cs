@@ -161,9 +161,11 @@ public class GroupTests
         Assert.Equal("10002 10003 10005", s.On(() => string.Join(" ", s.Form.listView9.Items.Cast<ListViewItem>().Select(r => r.SubItems[1].Text).OrderBy(q => q))));
     }
 
+    // The empty QQ box gets its prompt and no query (one for "" would list the group owners).
     [Fact]
     public void EmptyBoxesGetTheirPrompts()
     {
+        StartCollection();
         lock (s.Prompts) s.Prompts.Clear();
         s.On(() => { s.Form.textBox25.Text = ""; s.Form.textBox26.Text = "10001"; s.Form.textBox27.Text = ""; });
         s.Click("button17_Click");
@@ -172,5 +174,26 @@ public class GroupTests
         s.Click("button18_Click");
         foreach (var p in new[] { "请输入群号", "请输入群内成员qq号", "请输入QQ号，在进行查询。" })
             Assert.True(Stand.Wait(() => s.Prompts.ToList().Any(x => x.Contains(p))), p);
+        System.Threading.Thread.Sleep(1500);
+        Assert.Equal(0, s.On(() => s.Form.listView9.Items.Count));
+    }
+
+    // A message collected before the Alimama login: the worker prompts and stops, so the next
+    // message can start it again.
+    [Fact]
+    public void CollectingBeforeLoginPromptsAndFreesTheWorker()
+    {
+        StartCollection();
+        Assert.True(Stand.Wait(() => !F("qunCaiJiFaSong") && Idle()));
+        bool was = s.On(() => s.Form.type);
+        s.On(() => s.Form.type = false);
+        try
+        {
+            lock (s.Prompts) s.Prompts.Clear();
+            Deliver(G, "10004", "先采集后登录");
+            Assert.True(Stand.Wait(() => s.Prompts.ToList().Any(p => p.Contains("请登录阿里妈妈否则无法转换连接"))));
+            Assert.True(Stand.Wait(() => !F("qunCaiJiFaSong")));
+        }
+        finally { s.On(() => s.Form.type = was); }
     }
 }

@@ -55,6 +55,11 @@ public class ReportTests
     public void OrderReportDownloadsTheDatesAndCountsAndSums()
     {
         s.On(() => { s.Form.dateTimePicker2.Value = DateTime.Today.AddDays(-6); s.Form.dateTimePicker3.Value = DateTime.Today; });
+        // no data folder to save into: the download says it failed
+        Stand.Clean();
+        s.Click("skinButton2_Click");
+        Assert.Equal("》》》订单报表下载失败", s.On(() => s.Form.label30.Text));
+        Directory.CreateDirectory(Path.Combine(Application.StartupPath, "data"));
         s.Click("skinButton2_Click");
         var dt = Sheet("订单报表.xls");
         var rows = dt.Rows.Cast<DataRow>().ToList();
@@ -92,7 +97,13 @@ public class ReportTests
             f.doubleBufferListView6.Items[0].Selected = true;
         });
         Run("doubleBufferListView6_MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
-        Assert.StartsWith((string)dt.Rows[0][1] + Environment.NewLine + "原价：", s.On(() => f.textBox44.Text));
+        Assert.StartsWith((string)dt.Rows[0][1] + Environment.NewLine + "原价：" + dt.Rows[0][6] + "  卷后：" + dt.Rows[0][9] + Environment.NewLine, s.On(() => f.textBox44.Text));
+        Assert.NotNull(s.On(() => f.pictureBox5.Image));
+        // a row whose picture link is dead: the picture box is cleared too
+        s.On(() => { f.lianMeng[1].Imgurl = "http://img.alicdn.com/bao/none.png"; f.doubleBufferListView6.Items[0].Selected = false; f.doubleBufferListView6.Items[1].Selected = true; });
+        Run("doubleBufferListView6_MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+        Assert.Null(s.On(() => f.pictureBox5.Image));
+        s.On(() => { f.doubleBufferListView6.Items[1].Selected = false; f.doubleBufferListView6.Items[0].Selected = true; });
 
         bool connect = s.On(() => f.listView5.Items.Count) == 0;
         if (connect) { s.Click("button12_Click"); Assert.True(Stand.Wait(() => s.On(() => f.listView5.Items.Count) > 0)); }

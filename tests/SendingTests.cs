@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Newtonsoft.Json.Linq;
+using WindowsFormsApplication1.Entity;
 using WindowsFormsApplication1.Model;
 using WindowsFormsApplication1.view;
 using Xunit;
@@ -35,12 +36,14 @@ public class SendingTests
     string[] Column(int c) { return s.On(() => s.Form.listView5.Items.Cast<ListViewItem>().Select(r => r.SubItems[c].Text).ToArray()); }
     static string[] Pairs(JToken[] l) { return l.Select(e => e["groupId"] + " " + e["msg"]).ToArray(); }
     // 推送此单 on the first daily pick, logged in, as a user pushes a deal; returns its title.
-    string Push()
+    // deal, if given, changes the listed pick first.
+    string Push(Action<yhqsp> deal = null)
     {
         s.Login();
         s.On(() => { s.Form.tabControl1.SelectedTab = (TabPage)s.Form.doubleBufferListView4.Parent; s.Form.skinComboBox2.SelectedIndex = 0; });
         s.Click("button23_Click");
         Assert.True(Stand.Wait(() => s.On(() => s.Form.doubleBufferListView4.Items.Count) > 0 && !s.Form.threadTwo.IsAlive));
+        if (deal != null) deal(s.Form.meiRiList[0]);
         s.On(() => s.Form.doubleBufferListView4.Items[0].Selected = true);
         s.Menu("meiRiJingXuan_ItemClicked", "推送此单");
         return s.Form.meiRiList[0].Spname;
@@ -110,11 +113,15 @@ public class SendingTests
         Assert.True(Stand.Wait(() => { lock (s.Prompts) return s.Prompts.Any(p => p.Contains("请添加要发送的群")); }));
     }
 
+    // Two rounds, paused in the first: the resumed sender goes on at the paused row and the second
+    // round starts at the first row; a pause taken back while the sender waits between rows
+    // starts no second sender.
     [Fact]
     public void TaskListSendsRowsInOrderWithTheIntervalPausesAndResumes()
     {
         Connect();
         Tasks(3);
+        s.On(() => s.Form.textBox22.Text = "2");
         s.Click("button12_Click_1");
         Assert.True(Stand.Wait(() => Status(0) == "已发送"));
         s.Click("button13_Click");
@@ -126,12 +133,17 @@ public class SendingTests
         var t0 = DateTime.Now;
         Assert.True(Stand.Wait(() => Sent().Length > 2 * Groups.Length));
         Assert.True((DateTime.Now - t0).TotalSeconds > 3.5, "1 s + 2 groups' 0.9 s + textBox21's 2 s");
-        Assert.True(Stand.Wait(() => Status(2) == "已发送"));
-        Assert.Equal(Expected(3), Pairs(Sent()));
+        s.Click("button13_Click");
+        s.Click("button13_Click");
+        Assert.True(Stand.Wait(() => Sent().Length == 6 * Groups.Length, 60));
+        Thread.Sleep(3000);
+        Assert.Equal(Expected(3).Concat(Expected(3)), Pairs(Sent()));
         Assert.All(Sent(), e => Assert.True((long)e["imgBytes"] > 0));
         Stop();
     }
 
+    // Cancelled by its own button or by 立即发送's stop, a timed send never fires; a time
+    // already past starts it at once.
     [Fact]
     public void TimedSendStartsAtTheChosenTimeAndCancels()
     {
@@ -140,12 +152,23 @@ public class SendingTests
         s.On(() => s.Form.dateTimePicker1.Value = DateTime.Now.AddSeconds(1));
         s.Click("button16_Click");
         s.Click("button16_Click");
+        s.On(() => s.Form.dateTimePicker1.Value = DateTime.Now.AddSeconds(2));
+        s.Click("button16_Click");
+        s.Click("button12_Click_1");
+        Assert.Equal("定时发送", s.On(() => s.Form.button16.Text));
+        Thread.Sleep(3000);
+        Assert.Empty(Sent());
         DateTime at = DateTime.Now.AddSeconds(3);
         s.On(() => s.Form.dateTimePicker1.Value = at);
         s.Click("button16_Click");
         Assert.True(Stand.Wait(() => Sent().Length == Groups.Length));
         Assert.True(DateTime.Now >= at);
         Assert.Equal(Expected(1), Pairs(Sent()));
+        Stop();
+        Stand.Get("/robot/log?clear=1");
+        s.On(() => s.Form.dateTimePicker1.Value = DateTime.Now.AddMinutes(-1));
+        s.Click("button16_Click");
+        Assert.True(Stand.Wait(() => Sent().Length == Groups.Length));
         Stop();
     }
 
@@ -203,7 +226,14 @@ public class SendingTests
             string t = Push();
             Assert.True(Stand.Wait(() => Sent(t).Length == Groups.Length));
             Assert.All(Sent(t), e => Assert.Contains(pids[Array.IndexOf(Groups, (string)e["groupId"])], (string)e["msg"]));
+            // 二合一 for a deal listed without its coupon link: the plain conversion it falls back
+            // to keeps each group's ad zone
+            s.On(() => s.Form.radioButton2.Checked = true);
+            Stand.Get("/robot/log?clear=1");
+            t = Push(d => d.Yhqurl = "");
+            Assert.True(Stand.Wait(() => Sent(t).Length == Groups.Length));
+            Assert.All(Sent(t), e => Assert.Matches("/t/\\d+/" + pids[Array.IndexOf(Groups, (string)e["groupId"])], (string)e["msg"]));
         }
-        finally { s.On(() => s.Form.skinCheckBox1.Checked = false); }
+        finally { s.On(() => s.Form.skinCheckBox1.Checked = false); s.On(() => s.Form.radioButton1.Checked = true); }
     }
 }

@@ -33,12 +33,14 @@ public class SettingsTests
     public void SettingsWrittenByTheHandlersComeBackInANewWindow()
     {
         var old = s.On(() => new object[] { s.Form.textBox10.Text, s.Form.textBox5.Text, s.Form.textBox6.Text, s.Form.textBox7.Text, s.Form.checkBox5.Checked });
+        // no settings file yet: the group-collection keys come first, before shouYe.ini exists
+        Stand.Clean();
         s.On(() =>
         {
-            s.Form.textBox10.Text = "复制口令\r\n打开手机淘宝";
-            s.Form.textBox5.Text = "尾巴=1 \\ 完";
             s.Form.textBox6.Text = "12.5";
             s.Form.textBox7.Text = "22";
+            s.Form.textBox10.Text = "复制口令\r\n打开手机淘宝";
+            s.Form.textBox5.Text = "尾巴=1 \\ 完";
             s.Form.checkBox5.Checked = !s.Form.checkBox5.Checked;
             s.Form.checkBox2.Checked = true;
             s.Form.checkBox2.Checked = false;
