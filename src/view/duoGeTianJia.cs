@@ -162,8 +162,10 @@ namespace WindowsFormsApplication1.view {
                         if (this.ct.textBox5.Text != "") {
                             dst = dst + Environment.NewLine + this.ct.textBox5.Text;
                         }
-                        Invoke(new Action(() => this.ct.label30.Text = "》》》淘客链接转换完毕。。。。"));
-                        Invoke(new Action(() => this.ct.label30.Text = "》》》正在添加到任务列表。。。。"));
+                        Invoke(new Action(() => {
+                            this.ct.label30.Text = "》》》淘客链接转换完毕。。。。";
+                            this.ct.label30.Text = "》》》正在添加到任务列表。。。。";
+                        }));
                         // Queued row columns: running number (current count plus one), message,
                         // source label, unsent status, image URL.
                         ListViewItem item = new ListViewItem();
@@ -172,9 +174,11 @@ namespace WindowsFormsApplication1.view {
                         item.SubItems.Add("每日精选");
                         item.SubItems.Add("未发送");
                         item.SubItems.Add(imgurl);
-                        Invoke(new Action(() => ct.listView7.Items.Add(item)));
-                        Invoke(new Action(() => this.ct.label30.Text = "》》》已加到任务列表。。。。"));
-                        Invoke(new Action(() => this.label2.Text = "第" + j + "条商品已添加到任务列表"));
+                        Invoke(new Action(() => {
+                            ct.listView7.Items.Add(item);
+                            this.ct.label30.Text = "》》》已加到任务列表。。。。";
+                            this.label2.Text = "第" + j + "条商品已添加到任务列表";
+                        }));
                     } else {
                         MessageBox.Show("请登录阿里妈妈帐号在进行推送。", "友情提示");
                     }
@@ -317,17 +321,21 @@ namespace WindowsFormsApplication1.view {
                         if (this.ct.textBox5.Text != "") {
                             dst = dst + Environment.NewLine + this.ct.textBox5.Text;
                         }
-                        Invoke(new Action(() => this.ct.label30.Text = "》》》淘客链接转换完毕。。。。"));
-                        Invoke(new Action(() => this.ct.label30.Text = "》》》正在添加到任务列表。。。。"));
+                        Invoke(new Action(() => {
+                            this.ct.label30.Text = "》》》淘客链接转换完毕。。。。";
+                            this.ct.label30.Text = "》》》正在添加到任务列表。。。。";
+                        }));
                         ListViewItem item = new ListViewItem();
                         item.Text = (ct.listView7.Items.Count + 1).ToString();
                         item.SubItems.Add(dst);
                         item.SubItems.Add("优惠券采集");
                         item.SubItems.Add("未发送");
                         item.SubItems.Add(imgurl);
-                        Invoke(new Action(() => ct.listView7.Items.Add(item)));
-                        Invoke(new Action(() => this.ct.label30.Text = "》》》已加到任务列表。。。。"));
-                        Invoke(new Action(() => this.label2.Text = "第" + j + "条商品已添加到任务列表"));
+                        Invoke(new Action(() => {
+                            ct.listView7.Items.Add(item);
+                            this.ct.label30.Text = "》》》已加到任务列表。。。。";
+                            this.label2.Text = "第" + j + "条商品已添加到任务列表";
+                        }));
                     } else {
                         MessageBox.Show("请登录阿里妈妈帐号在进行推送。", "友情提示");
                     }
