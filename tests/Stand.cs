@@ -37,6 +37,10 @@ public class Stand : IDisposable
         var shown = new ManualResetEvent(false);
         var ui = new Thread(() =>
         {
+            // The program's workers change controls directly, and Mono now and then throws while
+            // it paints a text box a worker changed at that moment; the window stays, as on
+            // Windows. Any other error on this thread closes it, as Mono does with no handler.
+            Application.ThreadException += (o, e) => { if (!e.Exception.StackTrace.Contains("WmPaint")) { Console.WriteLine(e.Exception); Application.Exit(); } };
             Form = new content();
             Form.Shown += (s, e) => shown.Set();
             var t = new System.Windows.Forms.Timer { Interval = 100 };
