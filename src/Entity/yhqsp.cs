@@ -42,7 +42,7 @@ namespace WindowsFormsApplication1.Entity
 
 
 		private string xinxiText;
-		private string groupNmae;
+		private string groupName;
 		private string groupNumber;
 		private string dateTime;
 		private string fromqq;
@@ -201,16 +201,16 @@ namespace WindowsFormsApplication1.Entity
 			}
 		}
 
-		public string GroupNmae
+		public string GroupName
 		{
 			get
 			{
-				return groupNmae;
+				return groupName;
 			}
 
 			set
 			{
-				groupNmae = value;
+				groupName = value;
 			}
 		}
 

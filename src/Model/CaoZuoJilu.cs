@@ -27,8 +27,7 @@ namespace WindowsFormsApplication1.Model
             // "a.ini" gives "C:\logs\a.ini", but "C:\logs" gives "C:\logsa.ini".
             if (!System.IO.File.Exists(file + wenJianName))
             {
-                System.IO.FileStream wenJianName1 = System.IO.File.Create(file + wenJianName);
-                wenJianName1.Close();
+                System.IO.File.Create(file + wenJianName).Close();
             }
             WindowsFormsApplication1.CaiJi.CaijiEntity.INIWriteValue((file + wenJianName), section, key, value);
         }

@@ -193,8 +193,8 @@ namespace WindowsFormsApplication1.Model
                 {
                     // [^0-9.]+ removes every non-digit except the decimal point, so "¥29.9" becomes
                     // "29.9".
-                    string yhmiane = System.Text.RegularExpressions.Regex.Replace(nodeCollection[i].SelectNodes("div//div[@class='goods-price']//p//b")[0].InnerText, "[^0-9.]+", "");
-                    string yhqshengyu = System.Text.RegularExpressions.Regex.Replace(nodeCollection[i].SelectNodes(DaTaoKeGoodsQuanpath)[0].InnerText, "[^0-9.]+", "");
+                    string spjuanhou = System.Text.RegularExpressions.Regex.Replace(nodeCollection[i].SelectNodes("div//div[@class='goods-price']//p//b")[0].InnerText, "[^0-9.]+", "");
+                    string yhmiane = System.Text.RegularExpressions.Regex.Replace(nodeCollection[i].SelectNodes(DaTaoKeGoodsQuanpath)[0].InnerText, "[^0-9.]+", "");
                     WindowsFormsApplication1.Entity.yhqsp yhqspxinxi = new WindowsFormsApplication1.Entity.yhqsp();
                     string msg = nodeCollection[i].SelectNodes("div//span[@class='goods-tit']//a")[0].InnerText;
                     // The anchor text starts with a line break, so "\n.*" takes that break and the
@@ -208,13 +208,11 @@ namespace WindowsFormsApplication1.Model
                     // The list price is rebuilt from the two digit strings: with a price of "29"
                     // and a coupon of "10", Spyuanjia is "39". A string with no digits left is
                     // empty, so double.Parse throws and the loop stops at this item.
-                    yhqspxinxi.Spyuanjia = (double.Parse(yhmiane) + double.Parse(yhqshengyu)).ToString();
-                    // The coupon value goes to Yhmiane and the page price goes to Spjuanhou, the
-                    // reverse of what the local names suggest.
-                    yhqspxinxi.Yhmiane = yhqshengyu;
+                    yhqspxinxi.Spyuanjia = (double.Parse(spjuanhou) + double.Parse(yhmiane)).ToString();
+                    yhqspxinxi.Yhmiane = yhmiane;
                     yhqspxinxi.Yhqshengyu = nodeCollection[i].SelectNodes("div//span[@class='margin-num']//b")[0].InnerText;
                     yhqspxinxi.Yongjin = nodeCollection[i].SelectNodes("div//div[@class='goods-yj']//p")[0].InnerText;
-                    yhqspxinxi.Spjuanhou = yhmiane;
+                    yhqspxinxi.Spjuanhou = spjuanhou;
                     yhqspxinxilist.Add(yhqspxinxi);
                     yhqspxinxi = null;
                 }
@@ -305,11 +303,10 @@ namespace WindowsFormsApplication1.Model
                 request.Abort();
                 response.Close();
             }
-            catch (System.Net.WebException e)
+            catch (System.Net.WebException)
             {
                 // Only WebException is caught, leaving content as ""; an invalid address throws a
                 // different exception from Create, which reaches the caller.
-                string msg = e.Message;
             }
             
             return content;
@@ -477,10 +474,10 @@ namespace WindowsFormsApplication1.Model
         {
             // Returned unchanged only when the read succeeds; any failure replaces it with the
             // fixed error text set in the catch below.
-            string postData = "";
+            string retData = "";
             try
             {
-                CookieContainer cookies1 = new CookieContainer();
+                CookieContainer cookieContainer = new CookieContainer();
                 // The cookie string is split on ';' and then each piece at its first '=';
                 // "a=1; b=x==" becomes cookies a and b with the values "1" and "x==". An empty
                 // piece, such as one after a trailing ';', has no index 1 and throws.
@@ -488,24 +485,23 @@ namespace WindowsFormsApplication1.Model
                 foreach (string item in cookiestr)
                 {
                     string[] cookieitem = item.Split(new[] { '=' }, 2);
-                    Cookie cookie = new Cookie(cookieitem[0].Trim().ToString(), cookieitem[1].Trim().ToString());
+                    Cookie cookie = new Cookie(cookieitem[0].Trim(), cookieitem[1].Trim());
                     // Every cookie is given the same fixed parent domain and path "/", so the
                     // container sends them to every host under that domain.
                     cookie.Domain = ".alimama.com";
                     cookie.Path = "/";
-                    cookies1.Add(cookie);
+                    cookieContainer.Add(cookie);
                 }
                 //构造访问的网址
-                string url1 = url;
-                HttpWebRequest request = WebRequest.Create(url1) as HttpWebRequest;//实例化web访问类 
+                HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;//实例化web访问类 
                 request.Method = "GET";
                 request.KeepAlive = false;
-                request.CookieContainer = cookies1;
+                request.CookieContainer = cookieContainer;
                 //获取响应
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                Stream stream1 = response.GetResponseStream();
-                StreamReader reader = new StreamReader(stream1, Encoding.GetEncoding("utf-8"));
-                postData = reader.ReadToEnd();
+                Stream resStream = response.GetResponseStream();
+                StreamReader reader = new StreamReader(resStream, Encoding.GetEncoding("utf-8"));
+                retData = reader.ReadToEnd();
                 reader.Close();
                 response.Close();
             }
@@ -513,46 +509,43 @@ namespace WindowsFormsApplication1.Model
             {
                 // Any failure, including a malformed cookie string, yields a small fixed JSON-like
                 // text with a data.error member so callers that parse data still get an object.
-                postData = "{data:{'error':'错误'}}";
+                retData = "{data:{'error':'错误'}}";
             }
            
-            return postData;
+            return retData;
 
         }
         //阿里妈妈获取数据
-        public static string getPostAlmamaShuJu(string cookies, string urls)
+        public static string getPostAlmamaShuJu(string cookies, string postData)
         {
             //获取产品数据
             string url = "http://pub.alimama.com/pubauc/applyForCommonCampaign.json";
-            // The urls argument is sent as the form-encoded POST body, so the caller must pass it
+            // postData is sent as the form-encoded POST body, so the caller must pass it
             // already encoded as name=value pairs.
-            string postData = urls;
             //构造cookie
-            CookieContainer cookies1 = new CookieContainer();
+            CookieContainer cookieContainer = new CookieContainer();
             // This parsing is outside the try, so a malformed cookie string throws to the caller
             // here instead of giving an empty result.
             string[] cookiestr = cookies.Split(';');
             foreach (string item in cookiestr)
             {
                 string[] cookieitem = item.Split(new[] { '=' }, 2);
-                Cookie cookie = new Cookie(cookieitem[0].Trim().ToString(), cookieitem[1].Trim().ToString());
+                Cookie cookie = new Cookie(cookieitem[0].Trim(), cookieitem[1].Trim());
                 cookie.Domain = ".alimama.com";
                 cookie.Path = "/";
-                cookies1.Add(cookie);
+                cookieContainer.Add(cookie);
             }
             string retData = "";
             try
             {
-                //构造访问的网址
-                string url1 = url;
                 //构造POST提交的数据
                 var data = Encoding.UTF8.GetBytes(postData);
-                HttpWebRequest request = WebRequest.Create(url1) as HttpWebRequest;//实例化web访问类 
+                HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;//实例化web访问类 
                 request.UserAgent = "Mozilla/4.0 (compatible; MSIE 9.0; Windows NT 6.1)";
                 request.Method = "POST";
                 request.ContentType = "application/x-www-form-urlencoded; Charset=UTF-8";
                 request.KeepAlive = false;
-                request.CookieContainer = cookies1;
+                request.CookieContainer = cookieContainer;
                 // ContentLength must equal the byte count written to the request stream; it is
                 // taken from the UTF-8 bytes, not from the string length.
                 request.ContentLength = data.Length;
@@ -561,17 +554,16 @@ namespace WindowsFormsApplication1.Model
                 stream.Close();
                 //获取响应
                 HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                Stream stream1 = response.GetResponseStream();
-                StreamReader reader = new StreamReader(stream1, Encoding.GetEncoding("utf-8"));
+                Stream resStream = response.GetResponseStream();
+                StreamReader reader = new StreamReader(resStream, Encoding.GetEncoding("utf-8"));
                 retData = reader.ReadToEnd();
                 reader.Close();
                 response.Close();
             }
-            catch (System.Net.WebException e)
+            catch (System.Net.WebException)
             {
                 // Only WebException is caught, and the method then returns ""; other failures
                 // propagate.
-                string msg = e.Message;
             }           
             return retData;
         }
@@ -594,7 +586,7 @@ namespace WindowsFormsApplication1.Model
                 // The next address is taken from the query of the final address: Split('=')[1]
                 // keeps the text between the first and second '=', so "...?k=v&m=n" gives "v&m",
                 // which is then percent-decoded by UnEscape and requested.
-                webRequest = (HttpWebRequest)WebRequest.Create(new Uri(UnEscape(response.ResponseUri.AbsoluteUri.Split('=')[1].ToString())));
+                webRequest = (HttpWebRequest)WebRequest.Create(new Uri(UnEscape(response.ResponseUri.AbsoluteUri.Split('=')[1])));
                 // The second request sends the first final address as its Referer.
                 webRequest.Referer = response.ResponseUri.AbsoluteUri;
                 response = webRequest.GetResponse();
@@ -625,8 +617,7 @@ namespace WindowsFormsApplication1.Model
             webRequest.Referer = response.ResponseUri.AbsoluteUri;
             response = webRequest.GetResponse();
             response.Close();
-            var cURL = response.ResponseUri.AbsoluteUri;
-            return cURL;
+            return response.ResponseUri.AbsoluteUri;
         }
         /// <summary>
         /// Walks the string once: where Uri.IsHexEncoding sees a "%XX" sequence at index,
@@ -655,7 +646,6 @@ namespace WindowsFormsApplication1.Model
 
         public static string getImage(string imgurl)
         {
-            Bitmap bmp = null;
             HttpWebResponse webResponse = null;//发送请求并获取相应回应数据
             // Images are saved into an img folder next to the executable, created on first use.
             string imgsource = System.Windows.Forms.Application.StartupPath + "\\img";
@@ -665,8 +655,8 @@ namespace WindowsFormsApplication1.Model
             }
             // The file name comes from the current time as a Windows file time, so each call
             // normally gets a new name.
-            string iamgename = DateTime.Now.ToFileTime().ToString() + ".jpg";
-            string source = imgsource + "\\" + iamgename;
+            string imgname = DateTime.Now.ToFileTime().ToString() + ".jpg";
+            string source = imgsource + "\\" + imgname;
             try
             {
                 Uri uri = new Uri(imgurl);
@@ -676,13 +666,12 @@ namespace WindowsFormsApplication1.Model
                 webResponse = (HttpWebResponse)webRequest.GetResponse();//获取相应
                 // Decodes the response as an image; a body that is not an image throws here, is
                 // caught, and no file is written.
-                using (bmp = new Bitmap(webResponse.GetResponseStream()))//使用流来创建Image得资源
-                using (Stream fs = File.Create(source ?? "")) bmp.Save(fs, bmp.RawFormat);//判断是否为空引用，不为空则保存图片 (经文件流保存: Mono 的 libgdiplus 不认 "\\" 路径)
+                using (Bitmap bmp = new Bitmap(webResponse.GetResponseStream()))//使用流来创建Image得资源
+                using (Stream fs = File.Create(source)) bmp.Save(fs, bmp.RawFormat);//保存图片 (经文件流保存: Mono 的 libgdiplus 不认 "\\" 路径)
 
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string ss = e.Message;
                 source = "";
             }
 
@@ -705,33 +694,31 @@ namespace WindowsFormsApplication1.Model
             // folder is not created here, so if it is missing FileStream throws and the catch
             // returns false without writing. True means the whole body was written.
             string filename = System.Windows.Forms.Application.StartupPath + "\\data\\" + name;
-            CookieContainer cookies1 = new CookieContainer();
+            CookieContainer cookieContainer = new CookieContainer();
             // Cookie parsing is the same as in getalmamaShuJu but outside the try, so a malformed
             // cookie string throws to the caller.
             string[] cookiestr = cookies.Split(';');
             foreach (string item in cookiestr)
             {
                 string[] cookieitem = item.Split(new[] { '=' }, 2);
-                Cookie cookie = new Cookie(cookieitem[0].Trim().ToString(), cookieitem[1].Trim().ToString());
+                Cookie cookie = new Cookie(cookieitem[0].Trim(), cookieitem[1].Trim());
                 cookie.Domain = ".alimama.com";
                 cookie.Path = "/";
-                cookies1.Add(cookie);
+                cookieContainer.Add(cookie);
             }
             try
             {
                 //构造访问的网址
-                string url1 = url;
-                HttpWebRequest request = WebRequest.Create(url1) as HttpWebRequest;//实例化web访问类 
+                HttpWebRequest request = WebRequest.Create(url) as HttpWebRequest;//实例化web访问类 
                 request.Method = "GET";
                 request.KeepAlive = false;
-                request.CookieContainer = cookies1;
+                request.CookieContainer = cookieContainer;
                 //获取响应
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 using (Stream stream = response.GetResponseStream())
                 //*  文件流，写入文件
                 using (Stream filestream = new FileStream(filename, FileMode.Create))
                 {
-                    long totalLength = response.ContentLength;
                     byte[] bytes = new byte[1024];
 
                     // Copies the body in 1024-byte chunks until Read returns 0, writing only the
@@ -745,9 +732,8 @@ namespace WindowsFormsApplication1.Model
                 }
                 return true;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string ss = e.Message;
                 return false;
             }
            
@@ -759,7 +745,6 @@ namespace WindowsFormsApplication1.Model
         /// </summary>
         public static string getQunImage(string imgurl,string name)
         {
-            Bitmap bmp = null;
             HttpWebResponse webResponse = null;//发送请求并获取相应回应数据
             string imgsource = System.Windows.Forms.Application.StartupPath + "\\img";
             if (!Directory.Exists(imgsource))//判断文件夹是否存在不存在则创建
@@ -773,12 +758,11 @@ namespace WindowsFormsApplication1.Model
                 HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(uri);//发送请求
                 webRequest.Timeout = 180000;       //设定上限为三分钟
                 webResponse = (HttpWebResponse)webRequest.GetResponse();//获取相应
-                using (bmp = new Bitmap(webResponse.GetResponseStream()))//使用流来创建Image得资源
-                using (Stream fs = File.Create(source ?? "")) bmp.Save(fs, bmp.RawFormat);//判断是否为空引用，不为空则保存图片 (经文件流保存: Mono 的 libgdiplus 不认 "\\" 路径)
+                using (Bitmap bmp = new Bitmap(webResponse.GetResponseStream()))//使用流来创建Image得资源
+                using (Stream fs = File.Create(source)) bmp.Save(fs, bmp.RawFormat);//保存图片 (经文件流保存: Mono 的 libgdiplus 不认 "\\" 路径)
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                string ss = e.Message;
                 source = "";
             }
             if (webResponse != null)
@@ -797,32 +781,31 @@ namespace WindowsFormsApplication1.Model
             // json format.
             ITopClient client = new DefaultTopClient("http://gw.api.taobao.com/router/rest", "YOUR_APP_KEY", "YOUR_APP_SECRET", "json");
             TbkSpreadGetRequest req = new TbkSpreadGetRequest();
-            List<TbkSpreadGetRequest.TbkSpreadRequestDomain> requests1 = new List<TbkSpreadGetRequest.TbkSpreadRequestDomain>();
-            TbkSpreadGetRequest.TbkSpreadRequestDomain obj1 = new TbkSpreadGetRequest.TbkSpreadRequestDomain();
+            List<TbkSpreadGetRequest.TbkSpreadRequestDomain> requests = new List<TbkSpreadGetRequest.TbkSpreadRequestDomain>();
+            TbkSpreadGetRequest.TbkSpreadRequestDomain spreadRequest = new TbkSpreadGetRequest.TbkSpreadRequestDomain();
             // The domain object is added before its Url is set; the list holds the reference, so
             // the Url set next is the one sent.
-            requests1.Add(obj1);
-            obj1.Url = url;
-            req.Requests_ = requests1;
+            requests.Add(spreadRequest);
+            spreadRequest.Url = url;
+            req.Requests_ = requests;
             // The request holds exactly one address, and the result is read from
             // results.tbk_spread[0].content; with no try, an error body without those members
             // makes an indexer return null and throws to the caller.
             TbkSpreadGetResponse rsp = client.Execute(req);
             JObject o1 = JObject.Parse(rsp.Body);
-            string retHtml = o1["tbk_spread_get_response"]["results"]["tbk_spread"][0]["content"].ToString();
-            return retHtml;
+            return o1["tbk_spread_get_response"]["results"]["tbk_spread"][0]["content"].ToString();
         }
 
         public static string getErHeYiToKoLing(string url,string name)
         {
             ITopClient client = new DefaultTopClient("http://gw.api.taobao.com/router/rest", "YOUR_APP_KEY", "YOUR_APP_SECRET", "json");
             WirelessShareTpwdCreateRequest req = new WirelessShareTpwdCreateRequest();
-            WirelessShareTpwdCreateRequest.GenPwdIsvParamDtoDomain obj2 = new WirelessShareTpwdCreateRequest.GenPwdIsvParamDtoDomain();
-            obj2.Url = url;
+            WirelessShareTpwdCreateRequest.GenPwdIsvParamDtoDomain tpwdParam = new WirelessShareTpwdCreateRequest.GenPwdIsvParamDtoDomain();
+            tpwdParam.Url = url;
             // Every share code is created with the same fixed display text; the name argument is
             // not used.
-            obj2.Text = "超值活动，惊喜活动多多";
-            req.TpwdParam_ = obj2;
+            tpwdParam.Text = "超值活动，惊喜活动多多";
+            req.TpwdParam_ = tpwdParam;
             // Execute sits outside the try, so transport errors reach the caller, while a body
             // without the expected model member returns "".
             WirelessShareTpwdCreateResponse rsp = client.Execute(req);

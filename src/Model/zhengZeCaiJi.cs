@@ -4,7 +4,6 @@
  * script. All methods are static, build their Regex on each call and keep no state.
  */
 using System;
-using System.Linq;
 using System.Text.RegularExpressions;
 
 namespace WindowsFormsApplication1.Model
@@ -75,7 +74,7 @@ namespace WindowsFormsApplication1.Model
 		public static bool ifTkWaiUrl(string msg,string spurl)
 		{
 			int index= msg.IndexOf(spurl);
-			msg = msg.Substring(index + spurl.Count());
+			msg = msg.Substring(index + spurl.Length);
 
 			Regex reg = new Regex(@"(((https|http|ftp|rtsp|mms)?:\/\/)|www)[^\s]+");
 
