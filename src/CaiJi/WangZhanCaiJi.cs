@@ -3,8 +3,11 @@
  * `content` form, builds the promotional text, and shows it on the form or posts it to groups.
  * Every method reads its switches, credentials and slot ids from the form's controls and writes
  * results and progress back to it. The class keeps no state of its own. When `radioButton2` is
- * checked, `gaoYongShenQing` is called first, then `getQueQiao` or `getLianMeng` returns JSON
- * whose `data.shortLinkUrl` and `data.taoToken` feed the text. Otherwise, or when that short link
+ * checked, `getQueQiao` or `getLianMeng` returns JSON whose `data.shortLinkUrl` and
+ * `data.taoToken` feed the text (`ShouDongUrlZhuanHuan` calls `getQueQiao` whenever the text has
+ * a coupon link). `rengWuLieBiaoZhuanHuan` and `qunCaiJiFaSong` call `gaoYongShenQing` just
+ * before it; the `youHui` and `qunCaiJiTuiGuangWei` loops call it once before the loop, whichever
+ * button is checked; the other methods never call it. Otherwise, or when that short link
  * comes back empty, `getTaoKeZhuanHuanFsong` is used and its JSON goes to `gettkUrl` and
  * `getTkLing`. The looping methods do this once per row of `listView5` or `listView1`, so each
  * group gets links for its own slot.
@@ -24,9 +27,9 @@ using System.Security.Cryptography;
 namespace WindowsFormsApplication1.CaiJi
 {
     /// <summary>
-    /// Static entry points only. Callers pass the form, the product URL and, where needed, a parsed
-    /// search result (`cjobj`/`o`) whose `data.pageList` entries supply `nick`, `zkPrice`, `title`
-    /// and `pictUrl`.
+    /// Static entry points only. Callers pass the form, the item id (a `getUrlNumber` result) and,
+    /// where needed, a parsed search result (`cjobj`/`o`) whose `data.pageList` entries supply
+    /// `nick`, `zkPrice`, `title` and `pictUrl`.
     /// </summary>
     public class WangZhanCaiJi
     {
@@ -36,12 +39,12 @@ namespace WindowsFormsApplication1.CaiJi
         /// <param name="ct"></param>
         /// <param name="fenlei"></param>
         /// <param name="spxinxi"></param>
-        /// <param name="spurl"></param>
+        /// <param name="itemId"></param>
         /// <param name="cjobj"></param>
         /// <param name="text"></param>
         /// <param name="a"></param>
         /// <returns></returns>
-        public static string rengWuLieBiaoZhuanHuan(content ct, List<yhqsp> fenlei, string[] spxinxi, string spurl, JObject cjobj, string text, int a)
+        public static string rengWuLieBiaoZhuanHuan(content ct, List<yhqsp> fenlei, string[] spxinxi, string itemId, JObject cjobj, string text, int a)
         {
             string msg = text;
             // `radioButton2` picks the `getQueQiao` path. The else branch always uses
@@ -49,24 +52,21 @@ namespace WindowsFormsApplication1.CaiJi
             if (ct.radioButton2.Checked == true)
             {
                 //提交TOKEN
-                CaijiEntity.gaoYongShenQing(ct, spurl, ct._tb_token_, ct.cookies, ct.textBox9.Text);
+                CaijiEntity.gaoYongShenQing(ct, itemId, ct._tb_token_, ct.cookies, ct.textBox9.Text);
                 //提交商品地址
-                string json = CaijiEntity.getQueQiao(spxinxi[0], spurl, ct.tboTuiGuangWeiId.Text, ct);
-                // `JObject.Parse` throws on text that is not JSON. If `data` is absent, the
-                // indexer yields null and the next line throws `NullReferenceException`, so a
-                // failed conversion response aborts the whole method.
+                string json = CaijiEntity.getQueQiao(spxinxi[0], itemId, ct.tboTuiGuangWeiId.Text, ct);
+                // On failure `getQueQiao` answers the empty conversion (`shortLinkUrl` ""), so a
+                // failed conversion takes the fallback branch below, unless `checkBox8` is checked
+                // or `getYmbUrl` (under `checkBox5`) turns the empty link into some text.
                 JObject jo = JObject.Parse(json);
-                // Here the local names are crossed against the JSON fields: `taoKouLing` holds
-                // `shortLinkUrl` and `gouMaiLianJie` holds `taoToken`. The assignments below cross
-                // them back, so the item's `TaoKouLing` still ends up with the token.
-                string taoKouLing = jo["data"]["shortLinkUrl"].ToString();
-                string gouMaiLianJie = jo["data"]["taoToken"].ToString();
+                string gouMaiLianJie = jo["data"]["shortLinkUrl"].ToString();
+                string taoKouLing = jo["data"]["taoToken"].ToString();
                 if(ct.checkBox5.Checked==true)
                 {
                     // With `checkBox5` checked, only the short link is rewritten by `getYmbUrl`.
-                    // This method passes the raw link, while the slot loops first pass it through
-                    // `geterHeYi`.
-                    taoKouLing = yhqcjModel.getYmbUrl(taoKouLing);
+                    // This method passes the raw link, while the `youHui` slot loops first pass it
+                    // through `geterHeYi`.
+                    gouMaiLianJie = yhqcjModel.getYmbUrl(gouMaiLianJie);
                 }
                 // `checkBox8` replaces the caller's text with a template built by `getWenAan` from
                 // the item. That needs `cjobj.data.pageList` to have at least one entry, since the
@@ -76,18 +76,18 @@ namespace WindowsFormsApplication1.CaiJi
                     // `a` is 1-based: a = 1 updates `fenlei[0]`. The item in the caller's list is
                     // changed in place, so the caller sees the new links afterwards.
                     fenlei[a - 1].DianpuName = cjobj["data"]["pageList"][0]["nick"].ToString();
-                    fenlei[a - 1].TaoKouLing = gouMaiLianJie;
-                    fenlei[a - 1].GouMaiLianJie = taoKouLing;
+                    fenlei[a - 1].TaoKouLing = taoKouLing;
+                    fenlei[a - 1].GouMaiLianJie = gouMaiLianJie;
                     msg = CaijiEntity.getWenAan(ct, fenlei[a - 1]);
                 }
-                else if (taoKouLing!="")
+                else if (gouMaiLianJie!="")
                 {
                     // Puts the short link into the caller's original text. `checkBox6` then adds a
                     // line made of the `textBox10` prefix followed by the token.
-                    msg = CaijiEntity.youHuiUpdateShangPinUrl(taoKouLing, text);
+                    msg = CaijiEntity.youHuiUpdateShangPinUrl(gouMaiLianJie, text);
                     if (ct.checkBox6.Checked == true)
                     {
-                        msg = msg + Environment.NewLine + ct.textBox10.Text + gouMaiLianJie;
+                        msg = msg + Environment.NewLine + ct.textBox10.Text + taoKouLing;
                     }
                 }
                 else
@@ -95,7 +95,7 @@ namespace WindowsFormsApplication1.CaiJi
                     // An empty short link from `getQueQiao` falls back to the other conversion.
                     // `gettkUrl` and `getTkLing` both read the same response, so the text link and
                     // the token line come from one request.
-                    string wjson = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
+                    string wjson = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
                     msg = CaijiEntity.gettkUrl(ct, wjson, text);
                     if (ct.checkBox6.Checked == true)
                     {
@@ -108,7 +108,7 @@ namespace WindowsFormsApplication1.CaiJi
             }
             else
             {
-                string wjson = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
+                string wjson = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
                 msg = CaijiEntity.gettkUrl(ct, wjson, text);
                 if (ct.checkBox6.Checked == true)
                 {
@@ -128,20 +128,18 @@ namespace WindowsFormsApplication1.CaiJi
         /// <param name="ct"></param>
         /// <param name="fenlei"></param>
         /// <param name="spxinxi"></param>
-        /// <param name="spurl"></param>
+        /// <param name="itemId"></param>
         /// <param name="cjobj"></param>
         /// <param name="text"></param>
         /// <param name="a"></param>
-        public static void youHuiQuanCaiJiQuFenTuiSong(content ct, List<yhqsp> fenlei, string[] spxinxi, string spurl, JObject cjobj, string text, int a,Object tsType,string img)
+        public static void youHuiQuanCaiJiQuFenTuiSong(content ct, List<yhqsp> fenlei, string[] spxinxi, string itemId, JObject cjobj, string text, int a,Object tsType,string img)
         {
-            // These are reassigned on every row. `taoKouLing` starts as "" because only the
-            // `radioButton2` branch sets it.
-            string sj;
+            string pid;
             string taoKouLing = "";
             string msg;
             string gouMaiLianJie;
             //提交TOKEN
-            CaijiEntity.gaoYongShenQing(ct, spurl, ct._tb_token_, ct.cookies, ct.textBox9.Text);
+            CaijiEntity.gaoYongShenQing(ct, itemId, ct._tb_token_, ct.cookies, ct.textBox9.Text);
             // One conversion and one send per `listView5` row. Column 0 is the group name shown in
             // the status label, column 1 is the target handed to `setTuiGuangWeiQQxinXi`, and
             // column 2 is an optional slot id for that group.
@@ -152,29 +150,25 @@ namespace WindowsFormsApplication1.CaiJi
                 // "123" converts with "123".
                 if (ct.listView5.Items[i].SubItems[2].Text.Trim() == "")
                 {
-                    sj = ct.tboTuiGuangWeiId.Text;
+                    pid = ct.tboTuiGuangWeiId.Text;
                 }
                 else
                 {
-                    sj = ct.listView5.Items[i].SubItems[2].Text.Trim();
+                    pid = ct.listView5.Items[i].SubItems[2].Text.Trim();
                 }
 
                 if (ct.radioButton2.Checked == true)
                 {
                     //提交商品地址
-                    string json = CaijiEntity.getQueQiao(spxinxi[0], spurl, sj, ct);
-                    // Every row makes its own `getQueQiao` request with its own `sj`, so each
+                    string json = CaijiEntity.getQueQiao(spxinxi[0], itemId, pid, ct);
+                    // Every row makes its own `getQueQiao` request with its own `pid`, so each
                     // group receives a link tied to its slot. `gaoYongShenQing` ran once, before
                     // the loop.
                     JObject jo = JObject.Parse(json);
-                    // In the loop methods the names match the JSON: `gouMaiLianJie` is the short
-                    // link and `taoKouLing` is the token.
                     gouMaiLianJie = jo["data"]["shortLinkUrl"].ToString();
                     taoKouLing = jo["data"]["taoToken"].ToString();
                     if (ct.checkBox5.Checked == true)
                     {
-                        // `geterHeYi` is applied before `getYmbUrl` here, unlike the single-shot
-                        // methods, which call `getYmbUrl` directly.
                         gouMaiLianJie = yhqcjModel.getYmbUrl(yhqcjModel.geterHeYi(gouMaiLianJie));
                     }
                     if (ct.checkBox8.Checked == true)
@@ -188,7 +182,7 @@ namespace WindowsFormsApplication1.CaiJi
                     }
                     else if (gouMaiLianJie == "" || gouMaiLianJie == null)
                     {
-                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, sj, ct._tb_token_, ct.textBox9.Text);
+                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, pid, ct._tb_token_, ct.textBox9.Text);
                         msg = CaijiEntity.gettkUrl(ct, wjson1, text);
                         if (ct.checkBox6.Checked == true)
                         {
@@ -215,9 +209,9 @@ namespace WindowsFormsApplication1.CaiJi
                 }
                 else
                 {
-                    // Without `radioButton2`, the row's own slot `sj` goes straight to
+                    // Without `radioButton2`, the row's own slot `pid` goes straight to
                     // `getTaoKeZhuanHuanFsong`.
-                    string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, sj, ct._tb_token_, ct.textBox9.Text);
+                    string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, pid, ct._tb_token_, ct.textBox9.Text);
                     msg = CaijiEntity.gettkUrl(ct, wjson1, text);
                     if (ct.checkBox6.Checked == true)
                     {
@@ -259,43 +253,40 @@ namespace WindowsFormsApplication1.CaiJi
         /// Same flow as `youHuiQuanCaiJiQuFenTuiSong`, but it walks the rows of `listView1` instead
         /// of `listView5`, and uses different status text.
         /// </summary>
-        public static void youHuiQuanCaiJiQuFenQianTuiSong(content ct, List<yhqsp> fenlei, string[] spxinxi, string spurl, JObject cjobj, string text, int a, Object tsType, string img)
+        public static void youHuiQuanCaiJiQuFenQianTuiSong(content ct, List<yhqsp> fenlei, string[] spxinxi, string itemId, JObject cjobj, string text, int a, Object tsType, string img)
         {
-            string sj;
+            string pid;
             string taoKouLing = "";
             string msg;
             string gouMaiLianJie;
             //提交TOKEN
-            CaijiEntity.gaoYongShenQing(ct, spurl, ct._tb_token_, ct.cookies, ct.textBox9.Text);
+            CaijiEntity.gaoYongShenQing(ct, itemId, ct._tb_token_, ct.cookies, ct.textBox9.Text);
             // `listView1` rows use the same column layout: name in 0, send target in 1, optional
             // slot in 2.
             for (int i = 0; i < ct.listView1.Items.Count; i++)
             {
                 if (ct.listView1.Items[i].SubItems[2].Text.Trim() == "")
                 {
-                    sj = ct.tboTuiGuangWeiId.Text;
+                    pid = ct.tboTuiGuangWeiId.Text;
                 }
                 else
                 {
-                    sj = ct.listView1.Items[i].SubItems[2].Text.Trim();
+                    pid = ct.listView1.Items[i].SubItems[2].Text.Trim();
                 }
 
                 if (ct.radioButton2.Checked == true)
                 {
                     //提交商品地址
-                    string json = CaijiEntity.getQueQiao(spxinxi[0], spurl, sj, ct);
+                    string json = CaijiEntity.getQueQiao(spxinxi[0], itemId, pid, ct);
                     JObject jo = JObject.Parse(json);
                     gouMaiLianJie = jo["data"]["shortLinkUrl"].ToString();
                     taoKouLing = jo["data"]["taoToken"].ToString();
                     if (ct.checkBox5.Checked == true)
                     {
-                        // As in the `listView5` variant, the short link goes through `geterHeYi`
-                        // then `getYmbUrl` when `checkBox5` is checked.
                         gouMaiLianJie = yhqcjModel.getYmbUrl(yhqcjModel.geterHeYi(gouMaiLianJie));
                     }
                     if (ct.checkBox8.Checked == true)
                     {
-                        // Shared item overwritten per row; see the `listView5` variant.
                         fenlei[a - 1].DianpuName = cjobj["data"]["pageList"][0]["nick"].ToString();
                         fenlei[a - 1].TaoKouLing = taoKouLing;
                         fenlei[a - 1].GouMaiLianJie = gouMaiLianJie;
@@ -303,7 +294,7 @@ namespace WindowsFormsApplication1.CaiJi
                     }
                     else if (gouMaiLianJie == "" || gouMaiLianJie == null)
                     {
-                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, sj, ct._tb_token_, ct.textBox9.Text);
+                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, pid, ct._tb_token_, ct.textBox9.Text);
                         msg = CaijiEntity.gettkUrl(ct, wjson1, text);
                         if (ct.checkBox6.Checked == true)
                         {
@@ -328,7 +319,7 @@ namespace WindowsFormsApplication1.CaiJi
                 }
                 else
                 {
-                    string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, sj, ct._tb_token_, ct.textBox9.Text);
+                    string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, pid, ct._tb_token_, ct.textBox9.Text);
                     msg = CaijiEntity.gettkUrl(ct, wjson1, text);
                     if (ct.checkBox6.Checked == true)
                     {
@@ -367,44 +358,39 @@ namespace WindowsFormsApplication1.CaiJi
         /// <param name="ct"></param>
         /// <param name="getqunneicaiji"></param>
         /// <param name="i"></param>
-        /// <param name="spurl"></param>
+        /// <param name="itemId"></param>
         /// <param name="cjobj"></param>
-        public static void qunCaiJiTuiGuangWeiFaSong(content ct, List<yhqsp> getqunneicaiji, int i, string spurl, JObject cjobj)
+        public static void qunCaiJiTuiGuangWeiFaSong(content ct, List<yhqsp> getqunneicaiji, int i, string itemId, JObject cjobj)
         {
-            // `msg` starts as "" so it is always assigned before the send step, whatever branch
-            // runs.
-            string sj;
+            string pid;
             string taoKouLing = "";
             string msg = "";
             string gouMaiLianJie;
             string wjson = "";
             //提交TOKEN
-            CaijiEntity.gaoYongShenQing(ct, spurl, ct._tb_token_, ct.cookies, ct.textBox9.Text);
+            CaijiEntity.gaoYongShenQing(ct, itemId, ct._tb_token_, ct.cookies, ct.textBox9.Text);
             // Converts item `i` of `getqunneicaiji` once per `listView5` row, each with that row's
             // slot.
             for (int m = 0; m < ct.listView5.Items.Count; m++)
             {
                 if (ct.listView5.Items[m].SubItems[2].Text.Trim() == "")
                 {
-                    sj = ct.tboTuiGuangWeiId.Text;
+                    pid = ct.tboTuiGuangWeiId.Text;
                 }
                 else
                 {
-                    sj = ct.listView5.Items[m].SubItems[2].Text.Trim();
+                    pid = ct.listView5.Items[m].SubItems[2].Text.Trim();
                 }
                 if (ct.radioButton2.Checked == true)
                 {
                     //提交商品地址
                     ct.label30.Text = "正在进行二合一链接转换。。。。";
-                    // The coupon URL comes from the item's `Yhqurl` rather than from a separate
-                    // info array as in the `youHui` methods.
-                    wjson = CaijiEntity.getQueQiao(getqunneicaiji[i].Yhqurl, spurl, sj, ct);
+                    wjson = CaijiEntity.getQueQiao(getqunneicaiji[i].Yhqurl, itemId, pid, ct);
                     JObject jo = JObject.Parse(wjson);
                     gouMaiLianJie = jo["data"]["shortLinkUrl"].ToString();
                     taoKouLing = jo["data"]["taoToken"].ToString();
                     if (ct.checkBox5.Checked == true)
                     {
-                        // Only `getYmbUrl` is applied here, with no `geterHeYi` step.
                         gouMaiLianJie = yhqcjModel.getYmbUrl(gouMaiLianJie);
                     }
                     ct.label30.Text = "转换成功。。。。";
@@ -451,18 +437,18 @@ namespace WindowsFormsApplication1.CaiJi
                     }
                     else
                     {
-                        // Fallback when the short link is empty: it converts with the row's `sj`
+                        // Fallback when the short link is empty: it converts with the row's `pid`
                         // and applies the same tail trimming and closing lines.
                         ct.label30.Text = "正在进行链接转换。。。。";
-                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, sj, ct._tb_token_, ct.textBox9.Text);
+                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, pid, ct._tb_token_, ct.textBox9.Text);
                         msg = CaijiEntity.gettkUrl(ct, wjson1, getqunneicaiji[i].XinxiText);
 
                         //过滤尾部
                         msg = CaijiEntity.subStringWeiBa(msg, ct.weiba);
                         if (ct.checkBox6.Checked == true)
                         {
-                            string yugou = CaijiEntity.getTkLing(ct, wjson1);
-                            msg = msg + Environment.NewLine + ct.textBox10.Text + yugou;
+                            string tkLing = CaijiEntity.getTkLing(ct, wjson1);
+                            msg = msg + Environment.NewLine + ct.textBox10.Text + tkLing;
 
                         }
                         msg = msg + Environment.NewLine + ct.textBox5.Text;
@@ -475,17 +461,16 @@ namespace WindowsFormsApplication1.CaiJi
                 }
                 else
                 {
-                    // Non-`radioButton2` path, identical to the fallback above.
                     ct.label30.Text = "正在进行链接转换。。。。";
-                    string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, sj, ct._tb_token_, ct.textBox9.Text);
+                    string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, pid, ct._tb_token_, ct.textBox9.Text);
                     msg = CaijiEntity.gettkUrl(ct, wjson1, getqunneicaiji[i].XinxiText);
 
                     //过滤尾部
                     msg = CaijiEntity.subStringWeiBa(msg, ct.weiba);
                     if (ct.checkBox6.Checked == true)
                     {
-                        string yugou = CaijiEntity.getTkLing(ct, wjson1);
-                        msg = msg + Environment.NewLine + ct.textBox10.Text + yugou;
+                        string tkLing = CaijiEntity.getTkLing(ct, wjson1);
+                        msg = msg + Environment.NewLine + ct.textBox10.Text + tkLing;
 
                     }
                     msg = msg + Environment.NewLine + ct.textBox5.Text;
@@ -515,32 +500,32 @@ namespace WindowsFormsApplication1.CaiJi
         /// <summary>
         /// Same as `qunCaiJiTuiGuangWeiFaSong`, but driven by the rows of `listView1`.
         /// </summary>
-        public static void qunCaiJiTuiGuangWeiFaSongQian(content ct, List<yhqsp> getqunneicaiji, int i, string spurl, JObject cjobj)
+        public static void qunCaiJiTuiGuangWeiFaSongQian(content ct, List<yhqsp> getqunneicaiji, int i, string itemId, JObject cjobj)
         {
-            string sj;
+            string pid;
             string taoKouLing = "";
             string msg = "";
             string gouMaiLianJie;
             string wjson = "";
             //提交TOKEN
-            CaijiEntity.gaoYongShenQing(ct, spurl, ct._tb_token_, ct.cookies, ct.textBox9.Text);
+            CaijiEntity.gaoYongShenQing(ct, itemId, ct._tb_token_, ct.cookies, ct.textBox9.Text);
             // One conversion per `listView1` row, with the slot taken from column 2 or the
             // default.
             for (int m = 0; m < ct.listView1.Items.Count; m++)
             {
                 if (ct.listView1.Items[m].SubItems[2].Text.Trim() == "")
                 {
-                    sj = ct.tboTuiGuangWeiId.Text;
+                    pid = ct.tboTuiGuangWeiId.Text;
                 }
                 else
                 {
-                    sj = ct.listView1.Items[m].SubItems[2].Text.Trim();
+                    pid = ct.listView1.Items[m].SubItems[2].Text.Trim();
                 }
                 if (ct.radioButton2.Checked == true)
                 {
                     //提交商品地址
                     ct.label30.Text = "正在进行二合一链接转换。。。。";
-                    wjson = CaijiEntity.getQueQiao(getqunneicaiji[i].Yhqurl, spurl, sj, ct);
+                    wjson = CaijiEntity.getQueQiao(getqunneicaiji[i].Yhqurl, itemId, pid, ct);
                     JObject jo = JObject.Parse(wjson);
                     gouMaiLianJie = jo["data"]["shortLinkUrl"].ToString();
                     taoKouLing = jo["data"]["taoToken"].ToString();
@@ -554,8 +539,6 @@ namespace WindowsFormsApplication1.CaiJi
                         getqunneicaiji[i].DianpuName = cjobj["data"]["pageList"][0]["nick"].ToString();
                         getqunneicaiji[i].TaoKouLing = taoKouLing;
                         getqunneicaiji[i].GouMaiLianJie = gouMaiLianJie;
-                        // Null `Yhmiane` keeps `zkPrice` as the after-coupon price. Otherwise the
-                        // amount is subtracted, as in the `listView5` variant.
                         if (getqunneicaiji[i].Yhmiane == null)
                         {
                             getqunneicaiji[i].Spjuanhou = cjobj["data"]["pageList"][0]["zkPrice"].ToString();
@@ -583,19 +566,17 @@ namespace WindowsFormsApplication1.CaiJi
                     else
                     {
                         ct.label30.Text = "正在进行链接转换。。。。";
-                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, sj, ct._tb_token_, ct.textBox9.Text);
+                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, pid, ct._tb_token_, ct.textBox9.Text);
                         msg = CaijiEntity.gettkUrl(ct, wjson1, getqunneicaiji[i].XinxiText);
 
                         //过滤尾部
                         msg = CaijiEntity.subStringWeiBa(msg, ct.weiba);
                         if (ct.checkBox6.Checked == true)
                         {
-                            string yugou = CaijiEntity.getTkLing(ct, wjson1);
-                            msg = msg + Environment.NewLine + ct.textBox10.Text + yugou;
+                            string tkLing = CaijiEntity.getTkLing(ct, wjson1);
+                            msg = msg + Environment.NewLine + ct.textBox10.Text + tkLing;
 
                         }
-                        // Closing `textBox5` line added without an empty check, as in the
-                        // `listView5` variant.
                         msg = msg + Environment.NewLine + ct.textBox5.Text;
                         ct.label30.Text = "链接转换成功。。。。";
 
@@ -607,15 +588,15 @@ namespace WindowsFormsApplication1.CaiJi
                 else
                 {
                     ct.label30.Text = "正在进行链接转换。。。。";
-                    string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, sj, ct._tb_token_, ct.textBox9.Text);
+                    string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, pid, ct._tb_token_, ct.textBox9.Text);
                     msg = CaijiEntity.gettkUrl(ct, wjson1, getqunneicaiji[i].XinxiText);
 
                     //过滤尾部
                     msg = CaijiEntity.subStringWeiBa(msg, ct.weiba);
                     if (ct.checkBox6.Checked == true)
                     {
-                        string yugou = CaijiEntity.getTkLing(ct, wjson1);
-                        msg = msg + Environment.NewLine + ct.textBox10.Text + yugou;
+                        string tkLing = CaijiEntity.getTkLing(ct, wjson1);
+                        msg = msg + Environment.NewLine + ct.textBox10.Text + tkLing;
 
                     }
                     msg = msg + Environment.NewLine + ct.textBox5.Text;
@@ -646,10 +627,10 @@ namespace WindowsFormsApplication1.CaiJi
         /// <param name="ct"></param>
         /// <param name="getqunneicaiji"></param>
         /// <param name="i"></param>
-        /// <param name="spurl"></param>
+        /// <param name="itemId"></param>
         /// <param name="cjobj"></param>
         /// <returns></returns>
-        public static string qunCaiJiFaSong(content ct, List<yhqsp> getqunneicaiji, int i, string spurl, JObject cjobj)
+        public static string qunCaiJiFaSong(content ct, List<yhqsp> getqunneicaiji, int i, string itemId, JObject cjobj)
         {
             // Single conversion with the default slot only. It returns the finished text through
             // `tihuanMsg` and sends nothing, leaving delivery to the caller.
@@ -662,9 +643,9 @@ namespace WindowsFormsApplication1.CaiJi
             if (ct.radioButton2.Checked == true)
             {
                 //提交TOKEN
-                CaijiEntity.gaoYongShenQing(ct, spurl, ct._tb_token_, ct.cookies, ct.textBox9.Text);
+                CaijiEntity.gaoYongShenQing(ct, itemId, ct._tb_token_, ct.cookies, ct.textBox9.Text);
                 //提交商品地址
-                wjson = CaijiEntity.getQueQiao(getqunneicaiji[i].Yhqurl, spurl, ct.tboTuiGuangWeiId.Text, ct);
+                wjson = CaijiEntity.getQueQiao(getqunneicaiji[i].Yhqurl, itemId, ct.tboTuiGuangWeiId.Text, ct);
                 JObject jo = JObject.Parse(wjson);
                 gouMaiLianJie = jo["data"]["shortLinkUrl"].ToString();
                 taoKouLing = jo["data"]["taoToken"].ToString();
@@ -710,15 +691,15 @@ namespace WindowsFormsApplication1.CaiJi
                 else
                 {
                     //提交商品地址
-                    wjson = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
+                    wjson = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
                     msg = CaijiEntity.gettkUrl(ct, wjson, getqunneicaiji[i].XinxiText);
 
                     //过滤尾部
                     msg = CaijiEntity.subStringWeiBa(msg, ct.weiba);
                     if (ct.checkBox6.Checked == true)
                     {
-                        string yugou = CaijiEntity.getTkLing(ct, wjson);
-                        msg = msg + Environment.NewLine + ct.textBox10.Text + yugou;
+                        string tkLing = CaijiEntity.getTkLing(ct, wjson);
+                        msg = msg + Environment.NewLine + ct.textBox10.Text + tkLing;
 
                     }
                     msg = msg + Environment.NewLine + ct.textBox5.Text;
@@ -727,22 +708,21 @@ namespace WindowsFormsApplication1.CaiJi
             else
             {
                 //提交商品地址
-                wjson = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
+                wjson = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
                 msg = CaijiEntity.gettkUrl(ct, wjson, getqunneicaiji[i].XinxiText);
 
                 //过滤尾部
                 msg = CaijiEntity.subStringWeiBa(msg, ct.weiba);
                 if (ct.checkBox6.Checked == true)
                 {
-                    string yugou = CaijiEntity.getTkLing(ct, wjson);
-                    msg = msg + Environment.NewLine + ct.textBox10.Text + yugou;
+                    string tkLing = CaijiEntity.getTkLing(ct, wjson);
+                    msg = msg + Environment.NewLine + ct.textBox10.Text + tkLing;
 
                 }
                 msg = msg + Environment.NewLine + ct.textBox5.Text;
 
             }
             ct.label30.Text = "转换成功。。。。";
-            // Replacement by `tihuanMsg` is applied once to whichever branch produced `msg`.
             return zhengZeCaiJi.tihuanMsg(msg);
 
         }
@@ -751,54 +731,51 @@ namespace WindowsFormsApplication1.CaiJi
         /// 手动url转化统一
         /// </summary>
         /// <param name="ct"></param>
-        /// <param name="spurl"></param>
+        /// <param name="itemId"></param>
         /// <param name="mtch"></param>
         /// <param name="os"></param>
         /// <param name="cjobj"></param>
-        public static void ShouDongUrlZhuanHuan(content ct, string spurl, Match mtch, JObject os, JObject cjobj)
+        public static void ShouDongUrlZhuanHuan(content ct, string itemId, Match mtch, JObject os, JObject cjobj)
         {
             //提取优惠券再次转链
             string s = CaijiEntity.getYouHuiQuan(ct.textBox33.Text);
             if (s != "")
             {
-                yhqsp getyouhuiquanneicaiji = new yhqsp();
-                getyouhuiquanneicaiji.Yhqurl = s;
-                // The coupon amount is looked up from the found coupon URL and the product URL for
+                yhqsp item = new yhqsp();
+                item.Yhqurl = s;
+                // The coupon amount is looked up from the found coupon URL and the item id for
                 // the default slot. It drives the price arithmetic below.
-                getyouhuiquanneicaiji.Yhmiane = CaijiEntity.getYouHuiQuanMianE(getyouhuiquanneicaiji.Yhqurl, spurl, ct.tboTuiGuangWeiId.Text);
+                item.Yhmiane = CaijiEntity.getYouHuiQuanMianE(item.Yhqurl, itemId, ct.tboTuiGuangWeiId.Text);
 
                 //提交商品地址
-                string json = CaijiEntity.getQueQiao(s, spurl, ct.tboTuiGuangWeiId.Text, ct);
+                string json = CaijiEntity.getQueQiao(s, itemId, ct.tboTuiGuangWeiId.Text, ct);
                 JObject jo = JObject.Parse(json);
-                // Names are crossed here as in `rengWuLieBiaoZhuanHuan`: `taoKouLing` holds the
-                // short link and `gouMaiLianJie` the token, and the item assignments cross them
-                // back.
-                string taoKouLing = jo["data"]["shortLinkUrl"].ToString();
-                string gouMaiLianJie = jo["data"]["taoToken"].ToString();
+                string gouMaiLianJie = jo["data"]["shortLinkUrl"].ToString();
+                string taoKouLing = jo["data"]["taoToken"].ToString();
                 if (ct.checkBox5.Checked == true)
                 {
-                    taoKouLing = yhqcjModel.getYmbUrl(taoKouLing);
+                    gouMaiLianJie = yhqcjModel.getYmbUrl(gouMaiLianJie);
                 }
                 // Needs `cjobj.data.pageList[0]`. The store name, price and title all come from
                 // that first entry.
-                getyouhuiquanneicaiji.DianpuName = cjobj["data"]["pageList"][0]["nick"].ToString();
-                getyouhuiquanneicaiji.TaoKouLing = gouMaiLianJie;
-                getyouhuiquanneicaiji.GouMaiLianJie = taoKouLing;
+                item.DianpuName = cjobj["data"]["pageList"][0]["nick"].ToString();
+                item.TaoKouLing = taoKouLing;
+                item.GouMaiLianJie = gouMaiLianJie;
                 // An empty amount leaves the after-coupon price equal to `zkPrice`. Otherwise
                 // zkPrice "50" with amount "20" gives "30".
-                if (getyouhuiquanneicaiji.Yhmiane == "")
+                if (item.Yhmiane == "")
                 {
-                    getyouhuiquanneicaiji.Spjuanhou = cjobj["data"]["pageList"][0]["zkPrice"].ToString();
+                    item.Spjuanhou = cjobj["data"]["pageList"][0]["zkPrice"].ToString();
                 }
                 else
                 {
-                    getyouhuiquanneicaiji.Spjuanhou = (Double.Parse(cjobj["data"]["pageList"][0]["zkPrice"].ToString()) - Double.Parse(getyouhuiquanneicaiji.Yhmiane)).ToString();
+                    item.Spjuanhou = (Double.Parse(cjobj["data"]["pageList"][0]["zkPrice"].ToString()) - Double.Parse(item.Yhmiane)).ToString();
                 }
-                getyouhuiquanneicaiji.Spyuanjia = cjobj["data"]["pageList"][0]["zkPrice"].ToString();
-                getyouhuiquanneicaiji.Spname = cjobj["data"]["pageList"][0]["title"].ToString();
+                item.Spyuanjia = cjobj["data"]["pageList"][0]["zkPrice"].ToString();
+                item.Spname = cjobj["data"]["pageList"][0]["title"].ToString();
                 // The user's pasted text is replaced entirely by the generated template plus the
                 // `textBox5` line.
-                ct.textBox33.Text = CaijiEntity.getWenAan(ct, getyouhuiquanneicaiji) + Environment.NewLine + ct.textBox5.Text;
+                ct.textBox33.Text = CaijiEntity.getWenAan(ct, item) + Environment.NewLine + ct.textBox5.Text;
             }
             else
             {
@@ -815,37 +792,34 @@ namespace WindowsFormsApplication1.CaiJi
         /// <param name="ct"></param>
         /// <param name="a"></param>
         /// <param name="text"></param>
-        /// <param name="spurl"></param>
+        /// <param name="itemId"></param>
         /// <returns></returns>
-        public static string lianMengQingDanZhuanHuanFaSong(content ct, int a, string text, string spurl)
+        public static string lianMengQingDanZhuanHuanFaSong(content ct, int a, string text, string itemId)
         {
 
             string msg;
-            string taoKouLing;
             string gouMaiLianJie;
+            string taoKouLing;
 
             // `a` is 1-based into `ct.lianMeng`. The coupon amount is looked up from the item's
             // converted link before any branch, so the price logic below can use it.
-            ct.lianMeng[a - 1].Yhmiane = CaijiEntity.getYouHuiQuanMianE(ct.lianMeng[a - 1].LianMengZhuanHuanHou, spurl, ct.tboTuiGuangWeiId.Text);
+            ct.lianMeng[a - 1].Yhmiane = CaijiEntity.getYouHuiQuanMianE(ct.lianMeng[a - 1].LianMengZhuanHuanHou, itemId, ct.tboTuiGuangWeiId.Text);
             if (ct.radioButton2.Checked == true)
             {
                 //提交商品地址
                 string json = CaijiEntity.getLianMeng(ct.lianMeng[a - 1].LianMengZhuanHuanHou, ct.tboTuiGuangWeiId.Text, ct);
                 JObject jo = JObject.Parse(json);
-                // Crossed names again: `taoKouLing` is the short link, `gouMaiLianJie` the token,
-                // and they are crossed back when stored on the item.
-                taoKouLing = jo["data"]["shortLinkUrl"].ToString();
-                gouMaiLianJie = jo["data"]["taoToken"].ToString();
+                gouMaiLianJie = jo["data"]["shortLinkUrl"].ToString();
+                taoKouLing = jo["data"]["taoToken"].ToString();
                 if (ct.checkBox5.Checked == true)
                 {
-                    taoKouLing = yhqcjModel.getYmbUrl(taoKouLing);
+                    gouMaiLianJie = yhqcjModel.getYmbUrl(gouMaiLianJie);
                 }
 
 
                 if (ct.checkBox8.Checked == true)
                 {
-                    ct.lianMeng[a - 1].DianpuName = ct.lianMeng[a - 1].DianpuName;
-                    ct.lianMeng[a - 1].TaoKouLing = gouMaiLianJie;
+                    ct.lianMeng[a - 1].TaoKouLing = taoKouLing;
                     // The price base here is the item's own `Spyuanjia`, not a search result. An
                     // empty amount copies it unchanged, and "50" minus "20" gives "30".
                     if (ct.lianMeng[a - 1].Yhmiane == "")
@@ -856,7 +830,7 @@ namespace WindowsFormsApplication1.CaiJi
                     {
                         ct.lianMeng[a - 1].Spjuanhou = (Double.Parse(ct.lianMeng[a - 1].Spyuanjia) - Double.Parse(ct.lianMeng[a - 1].Yhmiane)).ToString();
                     }
-                    ct.lianMeng[a - 1].GouMaiLianJie = taoKouLing;
+                    ct.lianMeng[a - 1].GouMaiLianJie = gouMaiLianJie;
                     // The template reads the list item in place, so `ct.lianMeng` keeps the new
                     // links and prices after the call.
                     msg = CaijiEntity.getWenAan(ct, ct.lianMeng[a - 1]);
@@ -865,9 +839,9 @@ namespace WindowsFormsApplication1.CaiJi
                 {
                     // A null or empty short link falls back to `getTaoKeZhuanHuanFsong` with the
                     // default slot, and the caller's `text` carries the links.
-                    if (taoKouLing == "" || taoKouLing == null)
+                    if (gouMaiLianJie == "" || gouMaiLianJie == null)
                     {
-                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
+                        string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
                         msg = CaijiEntity.gettkUrl(ct, wjson1, text);
                         if (ct.checkBox6.Checked == true)
                         {
@@ -880,10 +854,10 @@ namespace WindowsFormsApplication1.CaiJi
                     else
                     {
 
-                        msg = CaijiEntity.youHuiUpdateShangPinUrl(taoKouLing, text);
+                        msg = CaijiEntity.youHuiUpdateShangPinUrl(gouMaiLianJie, text);
                         if (ct.checkBox6.Checked == true)
                         {
-                            msg = msg + Environment.NewLine + ct.textBox10.Text + gouMaiLianJie;
+                            msg = msg + Environment.NewLine + ct.textBox10.Text + taoKouLing;
 
                         }
                     }
@@ -894,7 +868,7 @@ namespace WindowsFormsApplication1.CaiJi
             {
                 // Without `radioButton2`, the caller's `text` is converted directly. No `textBox5`
                 // line is added in this method.
-                string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
+                string wjson1 = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, ct.tboTuiGuangWeiId.Text, ct._tb_token_, ct.textBox9.Text);
                 msg = CaijiEntity.gettkUrl(ct, wjson1, text);
                 if (ct.checkBox6.Checked == true)
                 {
@@ -907,48 +881,48 @@ namespace WindowsFormsApplication1.CaiJi
         }
 
         //发送
-        public static void queQiaoHouFaSong(content ct, string spurl, JObject o, int i, string msg)
+        public static void queQiaoHouFaSong(content ct, string itemId, JObject o, int i, string msg)
         {
             // `msg` is the raw promotional text. Each `listView5` row gets its own conversion,
             // text and send, and nothing is returned.
-            string a;
-            string sj;
+            string wenAn;
+            string pid;
             for (int m = 0; m < ct.listView5.Items.Count; m++)
             {
                 if (ct.listView5.Items[m].SubItems[2].Text.Trim() == "")
                 {
-                    sj = ct.tboTuiGuangWeiId.Text;
+                    pid = ct.tboTuiGuangWeiId.Text;
                 }
                 else
                 {
-                    sj = ct.listView5.Items[m].SubItems[2].Text.Trim();
+                    pid = ct.listView5.Items[m].SubItems[2].Text.Trim();
                 }
                 // One response per slot. The same JSON string feeds `gettkUrl` for the text and,
                 // under `checkBox6`, the `couponShortLinkUrl` used for the token line.
-                string youHuiQuanKouLing = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, sj, ct._tb_token_, ct.textBox9.Text);
-                a = CaijiEntity.gettkUrl(ct, youHuiQuanKouLing, msg);
+                string wjson = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, pid, ct._tb_token_, ct.textBox9.Text);
+                wenAn = CaijiEntity.gettkUrl(ct, wjson, msg);
                 ct.label30.Text = "》》》链接转换完毕";
 
                 if (ct.checkBox6.Checked == true)
                 {
-                    JObject jo = JObject.Parse(youHuiQuanKouLing);
+                    JObject jo = JObject.Parse(wjson);
                     // The token is built from the coupon short link and the title of the clicked
                     // row, `pageList[i - 1]`.
-                    a = a + Environment.NewLine + ct.textBox10.Text + yhqcjModel.getErHeYiToKoLing(jo["data"]["couponShortLinkUrl"].ToString(), o["data"]["pageList"][i - 1]["title"].ToString());
+                    wenAn = wenAn + Environment.NewLine + ct.textBox10.Text + yhqcjModel.getErHeYiToKoLing(jo["data"]["couponShortLinkUrl"].ToString(), o["data"]["pageList"][i - 1]["title"].ToString());
                 }
                 if (ct.textBox5.Text != "")
                 {
-                    a = a + Environment.NewLine + ct.textBox5.Text;
+                    wenAn = wenAn + Environment.NewLine + ct.textBox5.Text;
                 }
                 // `textBox19` is overwritten on every row, so it ends up showing the last group's
                 // message.
-                ct.textBox19.Text = a;
+                ct.textBox19.Text = wenAn;
 
                 // `pictUrl` gets "http:" prefixed, so it is expected to start with "//". The image
                 // is fetched again on every row, from `pageList[i - 1]`.
                 string img = yhqcjModel.getImage("http:" + o["data"]["pageList"][(i - 1)]["pictUrl"].ToString());
                 ct.label30.Text = "》》》正在发送到微信群";
-                QunXiaoXiFaSong.setTuiGuangWeiQQxinXi(ct, a, img, ct.listView5.Items[m].SubItems[1].Text);
+                QunXiaoXiFaSong.setTuiGuangWeiQQxinXi(ct, wenAn, img, ct.listView5.Items[m].SubItems[1].Text);
                 ct.label30.Text = "》》》已发送";
             }
 
@@ -957,45 +931,45 @@ namespace WindowsFormsApplication1.CaiJi
         /// <summary>
         /// Same as `queQiaoHouFaSong`, but it walks the rows of `listView1`.
         /// </summary>
-        public static void queQiaoQianFaSong(content ct, string spurl, JObject o, int i, string msg)
+        public static void queQiaoQianFaSong(content ct, string itemId, JObject o, int i, string msg)
         {
-            string a;
-            string sj;
+            string wenAn;
+            string pid;
             for (int m = 0; m < ct.listView1.Items.Count; m++)
             {
                 if (ct.listView1.Items[m].SubItems[2].Text.Trim() == "")
                 {
-                    sj = ct.tboTuiGuangWeiId.Text;
+                    pid = ct.tboTuiGuangWeiId.Text;
                 }
                 else
                 {
-                    sj = ct.listView1.Items[m].SubItems[2].Text.Trim();
+                    pid = ct.listView1.Items[m].SubItems[2].Text.Trim();
                 }
                 // Each `listView1` row converts with its own slot, or with the default slot when
                 // column 2 is blank.
-                string youHuiQuanKouLing = CaijiEntity.getTaoKeZhuanHuanFsong(spurl, ct.cookies, sj, ct._tb_token_, ct.textBox9.Text);
-                a = CaijiEntity.gettkUrl(ct, youHuiQuanKouLing, msg);
+                string wjson = CaijiEntity.getTaoKeZhuanHuanFsong(itemId, ct.cookies, pid, ct._tb_token_, ct.textBox9.Text);
+                wenAn = CaijiEntity.gettkUrl(ct, wjson, msg);
                 ct.label30.Text = "》》》链接转换完毕";
 
                 if (ct.checkBox6.Checked == true)
                 {
-                    JObject jo = JObject.Parse(youHuiQuanKouLing);
-                    a = a + Environment.NewLine + ct.textBox10.Text + yhqcjModel.getErHeYiToKoLing(jo["data"]["couponShortLinkUrl"].ToString(), o["data"]["pageList"][i - 1]["title"].ToString());
+                    JObject jo = JObject.Parse(wjson);
+                    wenAn = wenAn + Environment.NewLine + ct.textBox10.Text + yhqcjModel.getErHeYiToKoLing(jo["data"]["couponShortLinkUrl"].ToString(), o["data"]["pageList"][i - 1]["title"].ToString());
                 }
                 if (ct.textBox5.Text != "")
                 {
-                    a = a + Environment.NewLine + ct.textBox5.Text;
+                    wenAn = wenAn + Environment.NewLine + ct.textBox5.Text;
                 }
                 // `MessageBox.Show` is modal, so each row's text is shown and the loop waits until
                 // the user closes the box before updating `textBox19` and sending.
-                MessageBox.Show(a);
-                ct.textBox19.Text = a;
+                MessageBox.Show(wenAn);
+                ct.textBox19.Text = wenAn;
 
                 string img = yhqcjModel.getImage("http:" + o["data"]["pageList"][(i - 1)]["pictUrl"].ToString());
                 // The status label names the group from column 0 before this row's message is
                 // posted to the target in column 1.
                 ct.label30.Text = "》》》正在发送到微信群:"+ct.listView1.Items[m].SubItems[0].Text;
-                QunXiaoXiFaSong.setTuiGuangWeiQQxinXi(ct, a, img, ct.listView1.Items[m].SubItems[1].Text);
+                QunXiaoXiFaSong.setTuiGuangWeiQQxinXi(ct, wenAn, img, ct.listView1.Items[m].SubItems[1].Text);
                 ct.label30.Text = "》》》已发送";
             }
 

@@ -11,8 +11,6 @@ namespace WindowsFormsApplication1.DaoGou
    class DaoGouLei
     {
 
-        //获取微信群
-
         /// <summary>
         ///获取微信群
         /// </summary>

@@ -18,16 +18,15 @@ namespace WindowsFormsApplication1.FaSongZhuanHuan
     public class faSongZhuan
     {
 		//联盟精选定时发送
-		public static void senMsgLianMeng(object ct)
+		public static void senMsgLianMeng(object o)
 		{
 			//把canshu对象取出
-			canShuDuiXiang cs = (canShuDuiXiang)ct;
+			canShuDuiXiang cs = (canShuDuiXiang)o;
 		
 
-			//给个简单的变量名便于调用
-			int sname = Convert.ToInt32(cs.Conts.doubleBufferListView6.Items[cs.Conts.doubleBufferListView6.SelectedIndices[0]].Text);
+			int rowNo = Convert.ToInt32(cs.Conts.doubleBufferListView6.Items[cs.Conts.doubleBufferListView6.SelectedIndices[0]].Text);
 
-			string n;
+			string wenAn;
 
 			// The message template is read from textBox44 before that same box is overwritten with
 			// the result.
@@ -35,11 +34,11 @@ namespace WindowsFormsApplication1.FaSongZhuanHuan
 			// The number in the selected row of doubleBufferListView6 is 1-based, so row "3" reads
 			// lianMeng[2]. With no row selected, SelectedIndices[0] throws before anything is
 			// sent.
-			string upimagCdizhi = yhqcjModel.getImage(cs.Conts.lianMeng[sname - 1].Imgurl);
-			string itemUrl = CaijiEntity.getUrlNumber(cs.Conts.lianMeng[sname - 1].Spurl);
-			JObject taokezhuouSou = JObject.Parse(CaijiEntity.getChaoJiSouSuo(itemUrl, cs.Conts._tb_token_));
+			string tupianDizhi = yhqcjModel.getImage(cs.Conts.lianMeng[rowNo - 1].Imgurl);
+			string itemId = CaijiEntity.getUrlNumber(cs.Conts.lianMeng[rowNo - 1].Spurl);
+			JObject souSuo = JObject.Parse(CaijiEntity.getChaoJiSouSuo(itemId, cs.Conts._tb_token_));
 			//判断优惠券有效性-联盟精选
-			if (CaijiEntity.ifYouHuiQuan(cs.Conts.lianMeng[sname - 1].LianMengZhuanHuanHou, itemUrl, cs.Conts.tboTuiGuangWeiId.Text) == false && cs.Conts.skinCheckBox2.Checked)
+			if (CaijiEntity.ifYouHuiQuan(cs.Conts.lianMeng[rowNo - 1].LianMengZhuanHuanHou, itemId, cs.Conts.tboTuiGuangWeiId.Text) == false && cs.Conts.skinCheckBox2.Checked)
 			{
 				cs.Conts.label30.Text = "》》》优惠券链接失效";
 				cs.Conts.textBox44.Text = "》》》优惠券链接失效";
@@ -51,12 +50,12 @@ namespace WindowsFormsApplication1.FaSongZhuanHuan
 					case "转换发送":
 						cs.Conts.label30.Text = "》》》正在转换淘客链接。。。。";
 
-						n= WangZhanCaiJi.lianMengQingDanZhuanHuanFaSong(cs.Conts, sname, msg, itemUrl);
+						wenAn= WangZhanCaiJi.lianMengQingDanZhuanHuanFaSong(cs.Conts, rowNo, msg, itemId);
 						if (cs.Conts.textBox5.Text != "")
 						{
-							n = n + System.Environment.NewLine + cs.Conts.textBox5.Text;
+							wenAn = wenAn + System.Environment.NewLine + cs.Conts.textBox5.Text;
 						}
-						cs.Conts.textBox44.Text = n;
+						cs.Conts.textBox44.Text = wenAn;
 						cs.Conts.label30.Text = "》》》淘客链接转换完毕。。。。";
 						cs.Conts.label30.Text = "》》》正在发送微信群。。。。";
 
@@ -80,17 +79,17 @@ namespace WindowsFormsApplication1.FaSongZhuanHuan
 							}
 						}
 
-						QunXiaoXiFaSong.setQQxinXiGuanDuan(cs.Conts, n, upimagCdizhi);
+						QunXiaoXiFaSong.setQQxinXiGuanDuan(cs.Conts, wenAn, tupianDizhi);
 						
 						cs.Conts.label30.Text = "》》》已发送到微信群。。。。";
 						break;
 					case "添加任务列表":
-						n = WangZhanCaiJi.lianMengQingDanZhuanHuanFaSong(cs.Conts, sname, msg, itemUrl);
+						wenAn = WangZhanCaiJi.lianMengQingDanZhuanHuanFaSong(cs.Conts, rowNo, msg, itemId);
 						if (cs.Conts.textBox5.Text != "")
 						{
-							n = n + System.Environment.NewLine + cs.Conts.textBox5.Text;
+							wenAn = wenAn + System.Environment.NewLine + cs.Conts.textBox5.Text;
 						}
-						cs.Conts.textBox44.Text = n;
+						cs.Conts.textBox44.Text = wenAn;
 						cs.Conts.label30.Text = "》》》淘客链接转换完毕。。。。";
 						
 						cs.Conts.label30.Text = "》》》正在添加到任务列表。。。。";
@@ -99,11 +98,11 @@ namespace WindowsFormsApplication1.FaSongZhuanHuan
 						// A queued row gets the next 1-based number, then the text, the source
 						// tag, an unsent status and the image path, in that column order.
 						lvi1.Text = (cs.Conts.listView7.Items.Count + 1).ToString();
-						lvi1.SubItems.Add(n);
+						lvi1.SubItems.Add(wenAn);
 						lvi1.SubItems.Add("联盟精选");
 						lvi1.SubItems.Add("未发送");
 
-						lvi1.SubItems.Add(upimagCdizhi);
+						lvi1.SubItems.Add(tupianDizhi);
 						cs.Conts.listView7.Items.Add(lvi1);
 
 						cs.Conts.label30.Text = "》》》已添加到任务列表。。。。";
