@@ -1,6 +1,6 @@
 // The order report and the affiliate coupon list. Jet OLE DB cannot run under Mono, so
 // the tests read the downloaded sheet themselves and hand dingDan / lianMengShangPin the table that
-// query returns, through the form's delegate as getExcleMsg / getLianMengExcleMsg do.
+// query returns, through the form's delegate as getExcelMsg / getLianMengExcelMsg do.
 using System;
 using System.Data;
 using System.IO;

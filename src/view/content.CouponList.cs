@@ -29,12 +29,12 @@ namespace WindowsFormsApplication1.view
             {
                 getyhsp = yhqcjModel.getKuTuiYun("http://www.kutuiyun.com/index.php?r=l&page=" + youHuiPage);
             }
-            Invoke(new getyhspxinxi(foreacthYhq), new object[] { getyhsp });
+            Invoke(new getyhspxinxi(foreachYhq), new object[] { getyhsp });
         }
         /// <summary>
         /// Row i shows i + 1, the number getclike, senYhqFaSong and duoGeTianJia read back into getyhsp.
         /// </summary>
-        private void foreacthYhq(List<yhqsp> yhq)
+        private void foreachYhq(List<yhqsp> yhq)
         {
             yhqcjlist.Items.Clear();
             for (int i = 0; i < yhq.Count; i++)

@@ -42,50 +42,50 @@ namespace WindowsFormsApplication1.view
         {
             // If skinComboBox2 has no selection or an index above 4, no branch runs, and the
             // current meiRiList is handed to the view again unchanged.
-            String htmlText = "";
+            String url = "";
             // Indices 0 and 1 use the same parser with a different sort parameter in the query
             // string; indices 2 to 4 use a second parser tagged "meiri" and call ClearMemory after
             // the fetch.
             if (skinComboBox2.SelectedIndex == 0)
             {
-                htmlText = "http://www.taokezhushou.com/search?sort=renqi&page=1";
-                meiRiList = yhqcjModel.getTaoKeZhuShou(htmlText);
+                url = "http://www.taokezhushou.com/search?sort=renqi&page=1";
+                meiRiList = yhqcjModel.getTaoKeZhuShou(url);
             }
             else if (skinComboBox2.SelectedIndex == 1)
             {
-                htmlText = "http://www.taokezhushou.com/search?sort=sellCountGap&page=1";
-                meiRiList = yhqcjModel.getTaoKeZhuShou(htmlText);
+                url = "http://www.taokezhushou.com/search?sort=sellCountGap&page=1";
+                meiRiList = yhqcjModel.getTaoKeZhuShou(url);
             }
             else if (skinComboBox2.SelectedIndex == 2)
             {
-                htmlText = "http://www.dataoke.com/top_all";
-                meiRiList = yhqcjModel.getDaTaoKeshangpinxinxi(htmlText, "meiri");
+                url = "http://www.dataoke.com/top_all";
+                meiRiList = yhqcjModel.getDaTaoKeshangpinxinxi(url, "meiri");
                 ClearMemory();
             }
             else if (skinComboBox2.SelectedIndex == 3)
             {
-                htmlText = "http://www.dataoke.com/top_sell";
-                meiRiList = yhqcjModel.getDaTaoKeshangpinxinxi(htmlText, "meiri");
+                url = "http://www.dataoke.com/top_sell";
+                meiRiList = yhqcjModel.getDaTaoKeshangpinxinxi(url, "meiri");
                 ClearMemory();
             }
             else if (skinComboBox2.SelectedIndex == 4)
             {
-                htmlText = "http://www.dataoke.com/top_tui";
-                meiRiList = yhqcjModel.getDaTaoKeshangpinxinxi(htmlText, "meiri");
+                url = "http://www.dataoke.com/top_tui";
+                meiRiList = yhqcjModel.getDaTaoKeshangpinxinxi(url, "meiri");
                 ClearMemory();
             }
             // Invoke runs the row filling on the thread that owns the form, so this method can be
             // called from a worker thread and blocks until the rows are added.
-            Invoke(new AddItemDelegate(foreacthMeiRi), new object[] { meiRiList });
+            Invoke(new AddItemDelegate(foreachMeiRi), new object[] { meiRiList });
         }
         /// <summary>
-        /// Appends rows without clearing the view, numbering them i + 1. getMieRiXiangXiMsg later
+        /// Appends rows without clearing the view, numbering them i + 1. getMeiRiXiangXiMsg later
         /// subtracts 1 from that text to index meiRiList, so the view must be cleared before each
         /// new list for row numbers to match entries. The sub-item order (name, coupon value,
         /// commission, original price, after-coupon price, coupons left) must match the columns of
         /// doubleBufferListView4.
         /// </summary>
-        public void foreacthMeiRi(List<yhqsp> meiri)
+        public void foreachMeiRi(List<yhqsp> meiri)
         {
             for (int i = 0; i < meiri.Count; i++)
             {
@@ -106,11 +106,9 @@ namespace WindowsFormsApplication1.view
         {
             if (doubleBufferListView4.SelectedIndices.Count > 0)
             {
-                Point loc = Control.MousePosition;//得到鼠标当前位置（屏幕坐标）
-                loc = listView1.PointToClient(loc);//把鼠标当前位置由屏幕坐标转为相对list坐标
                 // The detail step downloads an image and may make a further web request, so it
                 // runs on its own thread to keep the window responsive.
-                threadTwo = new Thread(new ThreadStart(getMieRiXiangXiMsg));
+                threadTwo = new Thread(new ThreadStart(getMeiRiXiangXiMsg));
                 threadTwo.Start();
             }
         }
@@ -120,7 +118,7 @@ namespace WindowsFormsApplication1.view
         /// the row showing "3" reads meiRiList[2]. It fills textBox34 with the name, a price line,
         /// two link lines and the contents of textBox5 as trailing text.
         /// </summary>
-        public void getMieRiXiangXiMsg()
+        public void getMeiRiXiangXiMsg()
         {
             // This read sits outside the try, so a row must still be selected when the thread gets
             // here.
@@ -263,8 +261,8 @@ namespace WindowsFormsApplication1.view
         }
 
         /// <summary>
-        /// Both menu entries need the login flag type and then a live session. The context-info
-        /// JSON is fetched with the stored cookies, and a missing data.memberid is treated as
+        /// Both menu entries need the login flag type and then a live session. The
+        /// context-info JSON is fetched with the stored cookies, and a missing data.memberid is treated as
         /// expired, which opens the login window with this form passed as its owner reference.
         /// </summary>
         private void meiRiJingXuan_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
@@ -277,8 +275,8 @@ namespace WindowsFormsApplication1.view
 
             // The request runs on the UI thread, which waits for the reply. JObject.Parse throws
             // if the reply is not a JSON object, and nothing here catches it.
-            String thisCount = yhqcjModel.getalmamaShuJu(cookies, "http://pub.alimama.com/common/getUnionPubContextInfo.json");
-            JObject login = JObject.Parse(thisCount);
+            String contextJson = yhqcjModel.getalmamaShuJu(cookies, "http://pub.alimama.com/common/getUnionPubContextInfo.json");
+            JObject login = JObject.Parse(contextJson);
             if (login["data"]["memberid"] == null)
             {
                 MessageBox.Show("登录失效请重新登录", "提示");
@@ -367,9 +365,9 @@ namespace WindowsFormsApplication1.view
             List<yhqsp> ypList = new List<yhqsp>();
             String cjurl = "http://www.haodanku.com/index/index/nav/5/keyword/" +
             CaijiEntity.getUrlNumber(textBox35.Text) + "?json=true&api=list&=page=1";
-            String cptu = "{\"data\":" + yhqcjModel.getyhqcjhtml(cjurl) + "}";
-            JObject data = JObject.Parse(cptu);
-            if (Enumerable.Count(data["data"]) > 0)
+            String jsonText = "{\"data\":" + yhqcjModel.getyhqcjhtml(cjurl) + "}";
+            JObject data = JObject.Parse(jsonText);
+            if (data["data"].Count() > 0)
             {
                 yhqsp yp = new yhqsp();
                 yp.Spname = data["data"][0]["itemshorttitle"].ToString();
@@ -387,7 +385,7 @@ namespace WindowsFormsApplication1.view
                 // search mode for this list.
                 mryhss = true;
                 ypList = null;
-                Invoke(new AddItemDelegate(foreacthMeiRi), new object[] { meiRiList });
+                Invoke(new AddItemDelegate(foreachMeiRi), new object[] { meiRiList });
             }
             else
             {
@@ -411,10 +409,9 @@ namespace WindowsFormsApplication1.view
             if (type)
             {
                 label30.Text = "》》》正在下载订单报表。。";
-                String cont = cookies;
-                String htmlText = "http://pub.alimama.com/report/getTbkPaymentDetails.json?spm=a219t.7664554.1998457203.56.iF8y9H&queryType=1&payStatus=&DownloadID=DOWNLOAD_REPORT_INCOME_NEW&startTime="
+                String url = "http://pub.alimama.com/report/getTbkPaymentDetails.json?spm=a219t.7664554.1998457203.56.iF8y9H&queryType=1&payStatus=&DownloadID=DOWNLOAD_REPORT_INCOME_NEW&startTime="
                 + dateTimePicker2.Value.Date.ToString("yyyy-MM-dd") + "&endTime=" + dateTimePicker3.Value.Date.ToString("yyyy-MM-dd");
-                bool ok = yhqcjModel.getalmamaShuJuLiu(cont, htmlText, "订单报表.xls", this);//订单报表
+                bool ok = yhqcjModel.getalmamaShuJuLiu(cookies, url, "订单报表.xls", this);//订单报表
                 label30.Text = ok ? "》》》订单报表下载完毕搜索查询吧。。。。" : "》》》订单报表下载失败";
             }
             else
@@ -429,7 +426,7 @@ namespace WindowsFormsApplication1.view
         /// </summary>
         private void skinButton1_Click(object sender, EventArgs e)
         {
-            threadTwo = new Thread(new ThreadStart(getExcleMsg));
+            threadTwo = new Thread(new ThreadStart(getExcelMsg));
             threadTwo.Start();
         }
         /// <summary>
@@ -441,7 +438,7 @@ namespace WindowsFormsApplication1.view
         /// index 2 give "… and F25=? and F30=?" with the two values in that order. Combo index 0
         /// means no filter.
         /// </summary>
-        public void getExcleMsg()
+        public void getExcelMsg()
         {
             doubleBufferListView5.Items.Clear();
             label30.Text = "》》》正在进行条件搜索查询。。。";
@@ -504,11 +501,11 @@ namespace WindowsFormsApplication1.view
         /// </summary>
         public void dingDan(DataTable dt)
         {
-            int A58 = 0;
-            double B58 = 0.00;
-            int A59 = 0;
-            double B59 = 0.00;
-            int A60 = 0;
+            int fuKuanBiShu = 0;
+            double xiaoGuoYuGu = 0.00;
+            int jieSuanBiShu = 0;
+            double jieSuanJinE = 0.00;
+            int shiXiaoBiShu = 0;
             for (int i = 0; i < dt.Rows.Count; i++)
             {
                 ListViewItem lvi = new ListViewItem();
@@ -529,30 +526,30 @@ namespace WindowsFormsApplication1.view
                 lvi = null;
                 if (dt.Rows[i][8].ToString() == "订单付款")
                 {
-                    A58 += 1;
+                    fuKuanBiShu += 1;
                     // double.Parse uses the current culture and throws on an empty or non-numeric
                     // cell, which stops the fill part-way.
-                    B58 += double.Parse(dt.Rows[i][13].ToString());
+                    xiaoGuoYuGu += double.Parse(dt.Rows[i][13].ToString());
                 }
                 if (dt.Rows[i][8].ToString() == "订单结算")
                 {
-                    A59 += 1;
-                    B59 += double.Parse(dt.Rows[i][14].ToString());
+                    jieSuanBiShu += 1;
+                    jieSuanJinE += double.Parse(dt.Rows[i][14].ToString());
                 }
                 if (dt.Rows[i][8].ToString() == "订单失效")
                 {
-                    A60 += 1;
+                    shiXiaoBiShu += 1;
                 }
             }
-            label66.Text = A58.ToString();
-            label65.Text = A59.ToString();
-            label67.Text = A60.ToString();
-            label68.Text = B58.ToString();
-            label64.Text = B59.ToString();
+            label66.Text = fuKuanBiShu.ToString();
+            label65.Text = jieSuanBiShu.ToString();
+            label67.Text = shiXiaoBiShu.ToString();
+            label68.Text = xiaoGuoYuGu.ToString();
+            label64.Text = jieSuanJinE.ToString();
             label30.Text = "》》》条件搜索查询完毕。。。";
         }
         #endregion
-        #region 却券活动
+        #region 鹊桥活动
         /// <summary>
         /// Needs an item link. It fetches the item data with _tb_token_ on the UI thread, keeps the
         /// result in queQiaoShuJv and clears listView6 before getqqhd fills it.
@@ -570,89 +567,89 @@ namespace WindowsFormsApplication1.view
         }
         #region 限制文本框
         /// <summary>
-        /// Each of these handlers lets through only digits and backspace (char 8); setting
+        /// Each of these handlers lets through only digits and backspace; setting
         /// e.Handled drops any other key before it reaches the text box.
         /// </summary>
         private void textBox6_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
         }
         private void textBox29_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
         }
         private void textBox8_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
         }
         private void textBox7_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
         }
         private void textBox13_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
         }
         private void textBox15_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
         }
         private void textBox14_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
         }
         private void textBox16_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
         }
         private void textBox17_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
         }
         private void textBox31_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
         }
         private void textBox21_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
         }
         private void textBox22_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != (char)8 && !Char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !Char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }
@@ -715,7 +712,7 @@ namespace WindowsFormsApplication1.view
         {
             doubleBufferListView6.Items.Clear();
             lianMeng.Clear();
-            threadTwo = new Thread(new ThreadStart(getLianMengExcleMsg));
+            threadTwo = new Thread(new ThreadStart(getLianMengExcelMsg));
             threadTwo.Start();
         }
         /// <summary>
@@ -724,7 +721,7 @@ namespace WindowsFormsApplication1.view
         /// TOP. An empty or non-numeric value, like any other failure, ends the search with a
         /// message in label30, and the connection is closed either way.
         /// </summary>
-        public void getLianMengExcleMsg()
+        public void getLianMengExcelMsg()
         {
             OleDbConnection conn = null;
             try
@@ -809,8 +806,6 @@ namespace WindowsFormsApplication1.view
         {
             if (e.Button == MouseButtons.Left)
             {
-                Point loc = Control.MousePosition;//得到鼠标当前位置（屏幕坐标）
-                loc = listView1.PointToClient(loc);//把鼠标当前位置由屏幕坐标转为相对list坐标
                 threadTwo = new Thread(new ThreadStart(getLianMengClick));
                 threadTwo.Start();
             }
@@ -871,8 +866,8 @@ namespace WindowsFormsApplication1.view
                 MessageBox.Show("请登录阿里妈妈！", "提示");
                 return;
             }
-            String thisCount = yhqcjModel.getalmamaShuJu(cookies, "http://pub.alimama.com/common/getUnionPubContextInfo.json");
-            JObject login = JObject.Parse(thisCount);
+            String contextJson = yhqcjModel.getalmamaShuJu(cookies, "http://pub.alimama.com/common/getUnionPubContextInfo.json");
+            JObject login = JObject.Parse(contextJson);
             if (login["data"]["memberid"] == null)
             {
                 MessageBox.Show("登录失效请重新登录", "提示");

@@ -284,16 +284,14 @@ namespace WindowsFormsApplication1.view
             try
             {
                 string path = Application.StartupPath + "\\data\\PeiZhi";
-
-                path = Application.StartupPath + "\\data\\PeiZhi";
                 if (!Directory.Exists(path))
                 {
                     Directory.CreateDirectory(path);
                 }
                 if (!File.Exists(path + "\\zdyWenAan.txt"))
                 {
-                    FileStream stream2 = File.Create(path + "\\zdyWenAan.txt");
-                    stream2.Close();
+                    FileStream stream = File.Create(path + "\\zdyWenAan.txt");
+                    stream.Close();
                 }
 
                 // The file is opened for writing, moved to the start and cut to length zero. The

@@ -3,9 +3,10 @@
  * opened by button12_Click receives robot messages as JSON. Group lists go into listView5 or to
  * DaoGouLei.getWeiXinQun, and, depending on toggles, messages from chosen groups go to collection,
  * command or mute handlers. login reads _tb_token_ from a cookie string, checks the account and
- * loads ad-zone names through getpid, setting the type flag that most actions check. senYhqFaSong
- * builds message text for a selected item on the threadTwo worker and then pushes it or queues it
- * in listView7, while listviewAdd loops on its own worker as long as qunCaiJiFaSong stays true.
+ * loads ad-zone names through getpid, setting the type flag that most actions check.
+ * senYhqFaSong builds message text for a selected item on the threadTwo worker and then pushes it
+ * or queues it in listView7, while listviewAdd loops on its own worker as long as qunCaiJiFaSong
+ * stays true.
  */
 using CCWin;
 using CCWin.SkinControl;
@@ -51,10 +52,10 @@ namespace WindowsFormsApplication1.view
                 // Runs for every incoming message, not on the UI thread. The blocks below are
                 // independent ifs, so one message can trigger several handlers. Any exception,
                 // such as a missing act key or non-JSON data, is swallowed by the empty catch.
-                ws.OnMessage += (object Msgsender, MessageEventArgs Msge) => {
+                ws.OnMessage += (object wsSender, MessageEventArgs msgArgs) => {
                     try
                     {
-                        JObject json = JObject.Parse(Msge.Data);
+                        JObject json = JObject.Parse(msgArgs.Data);
                         // getqunList decides where a group-list reply goes: "qun1" rebuilds
                         // listView5 and "qun2" hands the JSON to DaoGouLei. Any other value
                         // ignores the reply.
@@ -79,17 +80,17 @@ namespace WindowsFormsApplication1.view
                                     {
                                         // Only messages accepted by Model.zhengZeCaiJi.ifimgPd are
                                         // taken. The message is stored in the shared getMsg field,
-                                        // and the loop stops at the first matching group.
+                                        // and when ifimgPd accepts it the loop stops at the first
+                                        // matching group; otherwise the loop goes on.
                                         if (Model.zhengZeCaiJi.ifimgPd(json["msg"].ToString()))
                                         {
                                             getMsg = json;                                            
-                                            JObject openWithSw = new JObject();
-                                            openWithSw["type"] = "getImgUrl";
-                                            openWithSw["fromGroup"] = listView3.Items[i].SubItems[1].Text;
-                                            openWithSw["img"] = WindowsFormsApplication1.CaiJi.CaijiEntity.updateQQimageUrl(json["msg"].ToString());
+                                            JObject imgRequest = new JObject();
+                                            imgRequest["type"] = "getImgUrl";
+                                            imgRequest["fromGroup"] = listView3.Items[i].SubItems[1].Text;
+                                            imgRequest["img"] = WindowsFormsApplication1.CaiJi.CaijiEntity.updateQQimageUrl(json["msg"].ToString());
 
-                                            string filePath = Application.StartupPath + "\\img\\" + WindowsFormsApplication1.CaiJi.CaijiEntity.updateQQimageUrl(json["msg"].ToString()) + ".jpg";
-                                            CQLianJie.ws.Send(openWithSw.ToString());
+                                            CQLianJie.ws.Send(imgRequest.ToString());
 
                                             break;
                                         }
@@ -138,7 +139,7 @@ namespace WindowsFormsApplication1.view
                 };
                 // The button and status labels change here, after the handshake, and not after
                 // Connect returns.
-                ws.OnOpen += (object Msgsender, EventArgs Msge) => {
+                ws.OnOpen += (object wsSender, EventArgs openArgs) => {
                     Connected = true;
                     this.ljjqrbtn.Text = "断开连接";
                     this.ljzt.Text = "连接成功！";
@@ -185,8 +186,8 @@ namespace WindowsFormsApplication1.view
         }
               
         /// <summary>
-        /// Worker body. Without a logged-in affiliate account (type false) it shows a prompt, clears
-        /// qunCaiJiFaSong so the next collected message starts a worker again, and returns.
+        /// Worker body. Without a logged-in affiliate account (type false) it shows a prompt,
+        /// clears qunCaiJiFaSong so the next collected message starts a worker again, and returns.
         /// Otherwise it calls caiJiFaSong again and again until another thread sets
         /// qunCaiJiFaSong to false. The loop itself adds no delay between calls.
         /// </summary>
@@ -218,11 +219,11 @@ namespace WindowsFormsApplication1.view
             // socket handler's catch swallows it.
             for (int i = 0; i < o["GroupList"].Count(); i++)
             {
-                ListViewItem itemm = new ListViewItem();
-                itemm.Text = o["GroupList"][i]["groupName"].ToString();
-                itemm.SubItems.Add(o["GroupList"][i]["groupId"].ToString());
-                itemm.SubItems.Add(" ");
-                listView5.Items.Add(itemm);
+                ListViewItem item = new ListViewItem();
+                item.Text = o["GroupList"][i]["groupName"].ToString();
+                item.SubItems.Add(o["GroupList"][i]["groupId"].ToString());
+                item.SubItems.Add(" ");
+                listView5.Items.Add(item);
             }
         }
 
@@ -238,11 +239,11 @@ namespace WindowsFormsApplication1.view
             listView2.Items.Clear();
             for (int i = 0; i < o["data"]["group"].Count(); i++)
             {
-                ListViewItem itemm = new ListViewItem();
-                itemm.Text =Convert.ToString(i+1);
-                itemm.SubItems.Add(o["data"]["group"][i]["groupname"].ToString());
-                itemm.SubItems.Add(o["data"]["group"][i]["groupid"].ToString());
-                listView2.Items.Add(itemm);
+                ListViewItem item = new ListViewItem();
+                item.Text =Convert.ToString(i+1);
+                item.SubItems.Add(o["data"]["group"][i]["groupname"].ToString());
+                item.SubItems.Add(o["data"]["group"][i]["groupid"].ToString());
+                listView2.Items.Add(item);
             }
         }
 
@@ -310,8 +311,8 @@ namespace WindowsFormsApplication1.view
         }
 
         /// <summary>
-        /// Opens the login window only when no account is logged in; when type is already true the
-        /// click does nothing. louginalmm gets this form in its o field.
+        /// Opens the login window only when no account is logged in; when type is already true
+        /// the click does nothing. louginalmm gets this form in its o field.
         /// </summary>
         private void button6_Click(object sender, EventArgs e)
         {
@@ -331,37 +332,37 @@ namespace WindowsFormsApplication1.view
         /// Takes a raw cookie string, pulls out _tb_token_, stores the whole string in cookies and
         /// then checks the account with a context-info request. Example: "a=1; _tb_token_=xyz; b=2"
         /// splits on ';', the second piece's key trims to _tb_token_, and the token becomes "xyz".
-        /// On success it loads ad zones, shows the nick, sets type and returns the nick; otherwise
-        /// it returns the string "false".
+        /// On success it loads ad zones, shows the nick, sets type and returns the nick;
+        /// otherwise it returns the string "false".
         /// </summary>
-        public string login(string coogike)
+        public string login(string cookieText)
         {
-            string[] cookie = coogike.Split(';');
-            foreach(string cookieone in cookie)
+            string[] pieces = cookieText.Split(';');
+            foreach(string piece in pieces)
             {
                 // Splits at the first '=', so the value keeps any '=' of its own. A piece with no
                 // '=' has one element and its key cannot match.
-                string[] cookietow= cookieone.Split(new[] { '=' }, 2);
-                if (cookietow[0].Trim() == "_tb_token_")
+                string[] keyValue= piece.Split(new[] { '=' }, 2);
+                if (keyValue[0].Trim() == "_tb_token_")
                 {
                     //token
-                     _tb_token_ = cookietow[1].Trim();
+                     _tb_token_ = keyValue[1].Trim();
                      break;
                 }
             }
-            cookies = coogike;
-            string strHTML = yhqcjModel.getalmamaShuJu(cookies, "http://pub.alimama.com/common/getUnionPubContextInfo.json");
-            JObject _userObject =  JObject.Parse(strHTML);
+            cookies = cookieText;
+            string contextJson = yhqcjModel.getalmamaShuJu(cookies, "http://pub.alimama.com/common/getUnionPubContextInfo.json");
+            JObject userInfo =  JObject.Parse(contextJson);
             // A null memberid means the login failed. If the data object itself is missing,
             // indexing into it throws and the exception goes to the caller.
-            if (_userObject["data"]["memberid"]!=null)
+            if (userInfo["data"]["memberid"]!=null)
             {
-                // getpid runs before type is set and relies on the cookies and _tb_token_ assigned
-                // just above.
+                // getpid runs before type is set and relies on the cookies and _tb_token_
+                // assigned just above.
                 getpid();
-                this.textBox2.Text = _userObject["data"]["mmNick"].ToString();
+                this.textBox2.Text = userInfo["data"]["mmNick"].ToString();
                 type = true;
-                return _userObject["data"]["mmNick"].ToString();
+                return userInfo["data"]["mmNick"].ToString();
             }
             return "false";
         }
@@ -439,10 +440,10 @@ namespace WindowsFormsApplication1.view
                 switch (e.ClickedItem.Text)
                 {
                     case "添加到采集群":
-                        ListViewItem itemm = new ListViewItem();
-                        itemm.Text = Convert.ToString(listView2.SelectedItems[0].SubItems[1].Text);
-                        itemm.SubItems.Add(this.listView2.SelectedItems[0].SubItems[2].Text);
-                        this.listView3.Items.Add(itemm);
+                        ListViewItem item = new ListViewItem();
+                        item.Text = listView2.SelectedItems[0].SubItems[1].Text;
+                        item.SubItems.Add(this.listView2.SelectedItems[0].SubItems[2].Text);
+                        this.listView3.Items.Add(item);
                         // The row is removed only after it is copied, so a group ends up in
                         // exactly one of the two views.
                         this.listView2.Items.Remove(this.listView2.Items[listView2.SelectedItems[0].Index]);
@@ -527,7 +528,7 @@ namespace WindowsFormsApplication1.view
             // index uses the stored links plus SpXiangXiMsg.
             if (yhqcjlist.SelectedIndices.Count > 0)
             {
-                int pd = Convert.ToInt32(yhqcjlist.Items[yhqcjlist.SelectedIndices[0]].Text);
+                int rowNo = Convert.ToInt32(yhqcjlist.Items[yhqcjlist.SelectedIndices[0]].Text);
                 try
                 {
                     // Clearing the text first means a failed image download leaves textBox1 empty.
@@ -535,41 +536,42 @@ namespace WindowsFormsApplication1.view
                     // and refuses to push.
                     this.textBox1.Text = "";
                     // WebClient closes the response once the picture is read into memory.
-                    pictureBox1.Image = System.Drawing.Image.FromStream(new MemoryStream(new WebClient().DownloadData(getyhsp[pd - 1].Imgurl)));
+                    pictureBox1.Image = System.Drawing.Image.FromStream(new MemoryStream(new WebClient().DownloadData(getyhsp[rowNo - 1].Imgurl)));
                     if (this.comboBox3.SelectedIndex == 0)
                     {
-                        StringBuilder sb = new StringBuilder(getyhsp[pd - 1].Spname);
+                        StringBuilder sb = new StringBuilder(getyhsp[rowNo - 1].Spname);
                         sb.Append("\r\n");
                         sb.Append("原价：");
-                        sb.Append(getyhsp[pd - 1].Spyuanjia);
+                        sb.Append(getyhsp[rowNo - 1].Spyuanjia);
                         sb.Append("  卷后：");
-                        sb.Append(getyhsp[pd - 1].Spjuanhou);
+                        sb.Append(getyhsp[rowNo - 1].Spjuanhou);
                         sb.Append("\r\n");                       
-                        sb.Append("领券链接：" + getyhsp[pd - 1].Yhqurl);
+                        sb.Append("领券链接：" + getyhsp[rowNo - 1].Yhqurl);
                         sb.Append("\r\n");
-                        sb.Append("抢购地址：" + getyhsp[pd - 1].Spurl);
+                        sb.Append("抢购地址：" + getyhsp[rowNo - 1].Spurl);
                         sb.Append("\r\n");
-                        sb.Append(getyhsp[pd - 1].SpXiangXiMsg);
+                        sb.Append(getyhsp[rowNo - 1].SpXiangXiMsg);
                         sb.Append("\r\n");
                         sb.Append(this.textBox5.Text);
                         this.textBox1.Text = sb.ToString();
                     }
                     else if (this.comboBox3.SelectedIndex == 1)
                     {
-                        // st[0] is written as the coupon link and st[1] as the purchase link.
-                        string[] st = yhqcjModel.getDaTaoKeyhqurl(getyhsp[pd - 1].Spurl);
-                        StringBuilder sb = new StringBuilder(getyhsp[pd - 1].Spname);
+                        // links[0] is written as the coupon link and links[1] as the purchase
+                        // link.
+                        string[] links = yhqcjModel.getDaTaoKeyhqurl(getyhsp[rowNo - 1].Spurl);
+                        StringBuilder sb = new StringBuilder(getyhsp[rowNo - 1].Spname);
                         sb.Append("\r\n");
                         sb.Append("原价：");
-                        sb.Append(getyhsp[pd - 1].Spyuanjia);
+                        sb.Append(getyhsp[rowNo - 1].Spyuanjia);
                         sb.Append("  卷后：");
-                        sb.Append(getyhsp[pd - 1].Spjuanhou);
+                        sb.Append(getyhsp[rowNo - 1].Spjuanhou);
                         sb.Append("\r\n");
                         sb.Append("领卷链接：");
-                        sb.Append(st[0]);
+                        sb.Append(links[0]);
                         sb.Append("\r\n");
                         sb.Append("抢购地址：");
-                        sb.Append(st[1]);
+                        sb.Append(links[1]);
                         sb.Append("\r\n");
                         sb.Append(this.textBox5.Text);
                         this.textBox1.Text = sb.ToString();
@@ -577,24 +579,24 @@ namespace WindowsFormsApplication1.view
                     else
                     {
                         // Produces the same text as the index 0 branch.
-                        StringBuilder sb = new StringBuilder(getyhsp[pd - 1].Spname);
+                        StringBuilder sb = new StringBuilder(getyhsp[rowNo - 1].Spname);
                         sb.Append("\r\n");
                         sb.Append("原价：");
-                        sb.Append(getyhsp[pd - 1].Spyuanjia);
+                        sb.Append(getyhsp[rowNo - 1].Spyuanjia);
                         sb.Append("  卷后：");
-                        sb.Append(getyhsp[pd - 1].Spjuanhou);
+                        sb.Append(getyhsp[rowNo - 1].Spjuanhou);
                         sb.Append("\r\n");
-                        sb.Append("领券链接：" + getyhsp[pd - 1].Yhqurl);
+                        sb.Append("领券链接：" + getyhsp[rowNo - 1].Yhqurl);
                         sb.Append("\r\n");
-                        sb.Append("抢购地址：" + getyhsp[pd - 1].Spurl);
+                        sb.Append("抢购地址：" + getyhsp[rowNo - 1].Spurl);
                         sb.Append("\r\n");
-                        sb.Append(getyhsp[pd - 1].SpXiangXiMsg);
+                        sb.Append(getyhsp[rowNo - 1].SpXiangXiMsg);
                         sb.Append("\r\n");
                         sb.Append(this.textBox5.Text);
                         this.textBox1.Text = sb.ToString();
                     }
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     pictureBox1.Image = null;
                 }
@@ -626,11 +628,11 @@ namespace WindowsFormsApplication1.view
             {
                 if (this.textBox1.Text != "")
                 {
-                    string userObject = yhqcjModel.getalmamaShuJu(this.cookies, "http://pub.alimama.com/common/getUnionPubContextInfo.json");
-                    JObject _userObject = JObject.Parse(userObject);
+                    string contextJson = yhqcjModel.getalmamaShuJu(this.cookies, "http://pub.alimama.com/common/getUnionPubContextInfo.json");
+                    JObject userInfo = JObject.Parse(contextJson);
                     // If the session has expired, the login window is reopened and nothing is
                     // sent.
-                    if (_userObject["data"]["memberid"] == null)
+                    if (userInfo["data"]["memberid"] == null)
                     {
                         MessageBox.Show("登录失效请重新登录", "提示");
                         louginalmm f = new louginalmm();
@@ -660,22 +662,22 @@ namespace WindowsFormsApplication1.view
         }
 
         /// <summary>
-        /// Worker that turns the selected item into message text cd and a link pair fsy, where
-        /// fsy[0] is the coupon link and fsy[1] the product link. It then looks the product up
-        /// through CaijiEntity and, depending on itemtext, pushes the converted text to groups or
-        /// appends it to listView7. Status messages go to label30 as it goes.
+        /// Worker that turns the selected item into message text xinxiText and a link pair links,
+        /// where links[0] is the coupon link and links[1] the product link. It then looks the
+        /// product up through CaijiEntity and, depending on itemtext, pushes the converted text to
+        /// groups or appends it to listView7. Status messages go to label30 as it goes.
         /// </summary>
         public void senYhqFaSong(object tsType)
         {
-            List<yhqsp> s = new List<yhqsp>();
-            int yy;
-            int pd;
-            string zx;
-            string cd;
-            string[] fsy = new string[2];
-            // pd is the 1-based number shown in the first selected row, so s[pd - 1] is the chosen
-            // item. yy keeps the selection count for the check further down; with no row
-            // selected the prompt comes before any row is read.
+            List<yhqsp> s;
+            int selectedCount;
+            int rowNo;
+            string laiYuan;
+            string xinxiText;
+            string[] links = new string[2];
+            // rowNo is the 1-based number shown in the first selected row, so s[rowNo - 1] is the
+            // chosen item. selectedCount keeps the selection count for the check further down; with
+            // no row selected the prompt comes before any row is read.
             if ((tsType.ToString() == "yhq" ? yhqcjlist : doubleBufferListView4).SelectedIndices.Count == 0)
             {
                 MessageBox.Show("请选中一条商品信息", "提示");
@@ -683,198 +685,198 @@ namespace WindowsFormsApplication1.view
             }
             if (tsType.ToString() == "yhq")
             {
-                yy = yhqcjlist.SelectedIndices.Count;
-                zx = "优惠券采集";
+                selectedCount = yhqcjlist.SelectedIndices.Count;
+                laiYuan = "优惠券采集";
                 s = getyhsp;
-                pd = Convert.ToInt32(yhqcjlist.Items[yhqcjlist.SelectedIndices[0]].Text);
+                rowNo = Convert.ToInt32(yhqcjlist.Items[yhqcjlist.SelectedIndices[0]].Text);
                 // Index 0 and the final branch build the same text from the stored links,
                 // including SpXiangXiMsg. Index 1 swaps in the pair from getDaTaoKeyhqurl and
                 // leaves SpXiangXiMsg out.
                 if (this.comboBox3.SelectedIndex == 0)
                 {                    
-                    fsy[0] = s[pd - 1].Yhqurl;
-                    fsy[1] = s[pd - 1].Spurl;
-                    StringBuilder sb = new StringBuilder(s[pd - 1].Spname);
+                    links[0] = s[rowNo - 1].Yhqurl;
+                    links[1] = s[rowNo - 1].Spurl;
+                    StringBuilder sb = new StringBuilder(s[rowNo - 1].Spname);
                     sb.Append("\r\n");
                     sb.Append("原价：");
-                    sb.Append(getyhsp[pd - 1].Spyuanjia);
+                    sb.Append(getyhsp[rowNo - 1].Spyuanjia);
                     sb.Append("  卷后：");
-                    sb.Append(getyhsp[pd - 1].Spjuanhou);
+                    sb.Append(getyhsp[rowNo - 1].Spjuanhou);
                     sb.Append("\r\n");
                     sb.Append("领卷链接：");
-                    sb.Append(fsy[0]);
+                    sb.Append(links[0]);
                     sb.Append("\r\n");
                     sb.Append("抢购地址：");
-                    sb.Append(fsy[1]);
+                    sb.Append(links[1]);
                     sb.Append("\r\n");
-                    sb.Append(getyhsp[pd - 1].SpXiangXiMsg);
-                    cd = sb.ToString();
+                    sb.Append(getyhsp[rowNo - 1].SpXiangXiMsg);
+                    xinxiText = sb.ToString();
                 }
                 else if (this.comboBox3.SelectedIndex == 1)
                 {
-                    fsy = yhqcjModel.getDaTaoKeyhqurl(s[pd - 1].Spurl);
-                    StringBuilder sb2 = new StringBuilder(s[pd - 1].Spname);
-                    sb2.Append("\r\n");
-                    sb2.Append("原价：");
-                    sb2.Append(getyhsp[pd - 1].Spyuanjia);
-                    sb2.Append("  卷后：");
-                    sb2.Append(getyhsp[pd - 1].Spjuanhou);
-                    sb2.Append("\r\n");
-                    sb2.Append("领卷链接：");
-                    sb2.Append(fsy[0]);
-                    sb2.Append("\r\n");
-                    sb2.Append("抢购地址：");
-                    sb2.Append(fsy[1]);
-                    cd = sb2.ToString();
+                    links = yhqcjModel.getDaTaoKeyhqurl(s[rowNo - 1].Spurl);
+                    StringBuilder sb = new StringBuilder(s[rowNo - 1].Spname);
+                    sb.Append("\r\n");
+                    sb.Append("原价：");
+                    sb.Append(getyhsp[rowNo - 1].Spyuanjia);
+                    sb.Append("  卷后：");
+                    sb.Append(getyhsp[rowNo - 1].Spjuanhou);
+                    sb.Append("\r\n");
+                    sb.Append("领卷链接：");
+                    sb.Append(links[0]);
+                    sb.Append("\r\n");
+                    sb.Append("抢购地址：");
+                    sb.Append(links[1]);
+                    xinxiText = sb.ToString();
                 }
                 else
                 {
-                    fsy[0] = s[pd - 1].Yhqurl;
-                    fsy[1] = s[pd - 1].Spurl;
-                    StringBuilder sb = new StringBuilder(s[pd - 1].Spname);
+                    links[0] = s[rowNo - 1].Yhqurl;
+                    links[1] = s[rowNo - 1].Spurl;
+                    StringBuilder sb = new StringBuilder(s[rowNo - 1].Spname);
                     sb.Append("\r\n");
                     sb.Append("原价：");
-                    sb.Append(getyhsp[pd - 1].Spyuanjia);
+                    sb.Append(getyhsp[rowNo - 1].Spyuanjia);
                     sb.Append("  卷后：");
-                    sb.Append(getyhsp[pd - 1].Spjuanhou);
+                    sb.Append(getyhsp[rowNo - 1].Spjuanhou);
                     sb.Append("\r\n");
                     sb.Append("领卷链接：");
-                    sb.Append(fsy[0]);
+                    sb.Append(links[0]);
                     sb.Append("\r\n");
                     sb.Append("抢购地址：");
-                    sb.Append(fsy[1]);
+                    sb.Append(links[1]);
                     sb.Append("\r\n");
-                    sb.Append(getyhsp[pd - 1].SpXiangXiMsg);
-                    cd = sb.ToString();
+                    sb.Append(getyhsp[rowNo - 1].SpXiangXiMsg);
+                    xinxiText = sb.ToString();
                 }
             }
             else
             {
-                yy = doubleBufferListView4.SelectedIndices.Count;
-                zx = "每日精选";
+                selectedCount = doubleBufferListView4.SelectedIndices.Count;
+                laiYuan = "每日精选";
                 s = this.meiRiList;
-                pd = Convert.ToInt32(doubleBufferListView4.Items[doubleBufferListView4.SelectedIndices[0]].Text);
+                rowNo = Convert.ToInt32(doubleBufferListView4.Items[doubleBufferListView4.SelectedIndices[0]].Text);
                 // Indexes 0 and 1 build identical text from the stored links under a 商品链接 label.
                 // Indexes 2 and above use the getDaTaoKeyhqurl pair under a 抢购地址 label.
                 if (this.skinComboBox2.SelectedIndex == 0)
                 {
-                    fsy[0] = meiRiList[pd - 1].Yhqurl;
-                    fsy[1] = meiRiList[pd - 1].Spurl;
-                    StringBuilder sb = new StringBuilder(meiRiList[pd - 1].Spname);
+                    links[0] = meiRiList[rowNo - 1].Yhqurl;
+                    links[1] = meiRiList[rowNo - 1].Spurl;
+                    StringBuilder sb = new StringBuilder(meiRiList[rowNo - 1].Spname);
                     sb.Append("\r\n");
                     sb.Append("原价：");
-                    sb.Append(meiRiList[pd - 1].Spyuanjia);
+                    sb.Append(meiRiList[rowNo - 1].Spyuanjia);
                     sb.Append("  卷后：");
-                    sb.Append(meiRiList[pd - 1].Spjuanhou);
+                    sb.Append(meiRiList[rowNo - 1].Spjuanhou);
                     sb.Append("\r\n");
                     sb.Append("领卷链接：");
-                    sb.Append(meiRiList[pd - 1].Yhqurl);
+                    sb.Append(meiRiList[rowNo - 1].Yhqurl);
                     sb.Append("\r\n");
                     sb.Append("商品链接：");
-                    sb.Append(meiRiList[pd - 1].Spurl);
+                    sb.Append(meiRiList[rowNo - 1].Spurl);
                     sb.Append("\r\n");
-                    cd = sb.ToString();
+                    xinxiText = sb.ToString();
                 }
                 else if (this.skinComboBox2.SelectedIndex == 1)
                 {
-                    fsy[0] = meiRiList[pd - 1].Yhqurl;
-                    fsy[1] = meiRiList[pd - 1].Spurl;
-                    StringBuilder sb = new StringBuilder(meiRiList[pd - 1].Spname);
+                    links[0] = meiRiList[rowNo - 1].Yhqurl;
+                    links[1] = meiRiList[rowNo - 1].Spurl;
+                    StringBuilder sb = new StringBuilder(meiRiList[rowNo - 1].Spname);
                     sb.Append("\r\n");
                     sb.Append("原价：");
-                    sb.Append(meiRiList[pd - 1].Spyuanjia);
+                    sb.Append(meiRiList[rowNo - 1].Spyuanjia);
                     sb.Append("  卷后：");
-                    sb.Append(meiRiList[pd - 1].Spjuanhou);
+                    sb.Append(meiRiList[rowNo - 1].Spjuanhou);
                     sb.Append("\r\n");
                     sb.Append("领卷链接：");
-                    sb.Append(meiRiList[pd - 1].Yhqurl);
+                    sb.Append(meiRiList[rowNo - 1].Yhqurl);
                     sb.Append("\r\n");
                     sb.Append("商品链接：");
-                    sb.Append(meiRiList[pd - 1].Spurl);
+                    sb.Append(meiRiList[rowNo - 1].Spurl);
                     sb.Append("\r\n");
-                    cd = sb.ToString();
+                    xinxiText = sb.ToString();
                 }
                 else if (this.skinComboBox2.SelectedIndex == 2)
                 {
-                    fsy = yhqcjModel.getDaTaoKeyhqurl(meiRiList[pd - 1].Spurl);
-                    StringBuilder sb = new StringBuilder(meiRiList[pd - 1].Spname);
+                    links = yhqcjModel.getDaTaoKeyhqurl(meiRiList[rowNo - 1].Spurl);
+                    StringBuilder sb = new StringBuilder(meiRiList[rowNo - 1].Spname);
                     sb.Append("\r\n");
                     sb.Append("原价：");
-                    sb.Append(meiRiList[pd - 1].Spyuanjia);
+                    sb.Append(meiRiList[rowNo - 1].Spyuanjia);
                     sb.Append("  卷后：");
-                    sb.Append(meiRiList[pd - 1].Spjuanhou);
+                    sb.Append(meiRiList[rowNo - 1].Spjuanhou);
                     sb.Append("\r\n");
                     sb.Append("领卷链接：");
-                    sb.Append(fsy[0]);
+                    sb.Append(links[0]);
                     sb.Append("\r\n");
                     sb.Append("抢购地址：");
-                    sb.Append(fsy[1]);
+                    sb.Append(links[1]);
                     sb.Append("\r\n");
-                    cd = sb.ToString();
+                    xinxiText = sb.ToString();
                 }
                 else if (this.skinComboBox2.SelectedIndex == 3)
                 {
-                    fsy = yhqcjModel.getDaTaoKeyhqurl(meiRiList[pd - 1].Spurl);
-                    StringBuilder sb = new StringBuilder(meiRiList[pd - 1].Spname);
+                    links = yhqcjModel.getDaTaoKeyhqurl(meiRiList[rowNo - 1].Spurl);
+                    StringBuilder sb = new StringBuilder(meiRiList[rowNo - 1].Spname);
                     sb.Append("\r\n");
                     sb.Append("原价：");
-                    sb.Append(meiRiList[pd - 1].Spyuanjia);
+                    sb.Append(meiRiList[rowNo - 1].Spyuanjia);
                     sb.Append("  卷后：");
-                    sb.Append(meiRiList[pd - 1].Spjuanhou);
+                    sb.Append(meiRiList[rowNo - 1].Spjuanhou);
                     sb.Append("\r\n");
                     sb.Append("领卷链接：");
-                    sb.Append(fsy[0]);
+                    sb.Append(links[0]);
                     sb.Append("\r\n");
                     sb.Append("抢购地址：");
-                    sb.Append(fsy[1]);
+                    sb.Append(links[1]);
                     sb.Append("\r\n");
-                    cd = sb.ToString();
+                    xinxiText = sb.ToString();
                 }
                 else
                 {
-                    fsy = yhqcjModel.getDaTaoKeyhqurl(meiRiList[pd - 1].Spurl);
-                    StringBuilder sb = new StringBuilder(meiRiList[pd - 1].Spname);
+                    links = yhqcjModel.getDaTaoKeyhqurl(meiRiList[rowNo - 1].Spurl);
+                    StringBuilder sb = new StringBuilder(meiRiList[rowNo - 1].Spname);
                     sb.Append("\r\n");
                     sb.Append("原价：");
-                    sb.Append(meiRiList[pd - 1].Spyuanjia);
+                    sb.Append(meiRiList[rowNo - 1].Spyuanjia);
                     sb.Append("  卷后：");
-                    sb.Append(meiRiList[pd - 1].Spjuanhou);
+                    sb.Append(meiRiList[rowNo - 1].Spjuanhou);
                     sb.Append("\r\n");
                     sb.Append("领卷链接：");
-                    sb.Append(fsy[0]);
+                    sb.Append(links[0]);
                     sb.Append("\r\n");
                     sb.Append("抢购地址：");
-                    sb.Append(fsy[1]);
+                    sb.Append(links[1]);
                     sb.Append("\r\n");
-                    cd = sb.ToString();
+                    xinxiText = sb.ToString();
                 }
-                // A "false" coupon link stops the send here. In branches 0 and 1, fsy[0] is the
+                // A "false" coupon link stops the send here. In branches 0 and 1, links[0] is the
                 // stored link rather than a looked-up one. The coupon path above has no such
                 // check.
-                if (fsy[0] == "false")
+                if (links[0] == "false")
                 {
                     label30.Text = "》》》优惠券领取完毕或者商品已下架，无法推送转换。";
                     return;
                 }
             }
-            // ctt starts as the built text and is replaced by the converted text before it is
-            // shown or queued.
-            string ctt = cd;
-            if (yy > 0)
+            // zhuanHuanText starts as the built text and is replaced by the converted text before
+            // it is shown or queued.
+            string zhuanHuanText = xinxiText;
+            if (selectedCount > 0)
             {//如果选中商品
                 this.label30.Text = "》》》正在转换淘客链接。。。。";
                 // getImage receives the item's image URL. Its result, tu, travels with the text
                 // into the push helpers and into the task list's fifth column.
-                string tu = yhqcjModel.getImage(s[pd - 1].Imgurl);
-                // patton is what CaijiEntity.getUrlNumber extracts from the product link. It is
+                string tu = yhqcjModel.getImage(s[rowNo - 1].Imgurl);
+                // itemId is what CaijiEntity.getUrlNumber extracts from the product link. It is
                 // used for both the search and the coupon check.
-                string patton = CaijiEntity.getUrlNumber(fsy[1]);
+                string itemId = CaijiEntity.getUrlNumber(links[1]);
                 JObject pageList = null;
                 try
                 {
                     // Search output that cannot be parsed is reported as an invalid or
                     // non-affiliate item, and the send ends.
-                    pageList = JObject.Parse(CaijiEntity.getChaoJiSouSuo(patton, this._tb_token_));
+                    pageList = JObject.Parse(CaijiEntity.getChaoJiSouSuo(itemId, this._tb_token_));
                 }
                 catch (Exception)
                 {
@@ -891,7 +893,7 @@ namespace WindowsFormsApplication1.view
                 {
                     // A coupon that fails CaijiEntity.ifYouHuiQuan for the current ad-zone id
                     // stops the send only when skinCheckBox2 is checked. Otherwise it carries on.
-                    if (!CaijiEntity.ifYouHuiQuan(fsy[0], patton, this.tboTuiGuangWeiId.Text))
+                    if (!CaijiEntity.ifYouHuiQuan(links[0], itemId, this.tboTuiGuangWeiId.Text))
                     {
                         if (this.skinCheckBox2.Checked)
                         {
@@ -931,34 +933,34 @@ namespace WindowsFormsApplication1.view
                                 {
                                     if (this.skinRadioButton1.Checked)
                                     {
-                                        WangZhanCaiJi.youHuiQuanCaiJiQuFenQianTuiSong(this, s, fsy, patton, pageList, cd, pd, tsType, tu);
+                                        WangZhanCaiJi.youHuiQuanCaiJiQuFenQianTuiSong(this, s, links, itemId, pageList, xinxiText, rowNo, tsType, tu);
                                     }
                                     else
                                     {
-                                        WangZhanCaiJi.youHuiQuanCaiJiQuFenTuiSong(this, s, fsy, patton, pageList, cd, pd, tsType, tu);
+                                        WangZhanCaiJi.youHuiQuanCaiJiQuFenTuiSong(this, s, links, itemId, pageList, xinxiText, rowNo, tsType, tu);
                                     }
                                 }
                                 else
                                 {
-                                    ctt = WangZhanCaiJi.rengWuLieBiaoZhuanHuan(this, s, fsy, patton, pageList, cd, pd).Trim();
+                                    zhuanHuanText = WangZhanCaiJi.rengWuLieBiaoZhuanHuan(this, s, links, itemId, pageList, xinxiText, rowNo).Trim();
                                     // Example: converted text "A" with textBox5 "B" becomes "A", a
                                     // newline and "B". An empty textBox5 adds nothing.
                                     if (this.textBox5.Text!="")
                                     {
-                                        ctt = ctt + Environment.NewLine + this.textBox5.Text;
+                                        zhuanHuanText = zhuanHuanText + Environment.NewLine + this.textBox5.Text;
                                     }
                                     // The preview goes back to the box of the list the item came
                                     // from: textBox1 for coupons, textBox34 for daily picks.
                                     if (tsType.ToString() == "yhq")
                                     {
-                                        this.textBox1.Text = ctt;
+                                        this.textBox1.Text = zhuanHuanText;
                                     }
                                     else
                                     {
-                                        this.textBox34.Text = ctt;
+                                        this.textBox34.Text = zhuanHuanText;
                                     }                                    
                                     label30.Text = "》》》淘客链接转换完毕。。。。";
-                                    QunXiaoXiFaSong.setQQxinXiGuanDuan(this, ctt, tu);
+                                    QunXiaoXiFaSong.setQQxinXiGuanDuan(this, zhuanHuanText, tu);
                                 }                           
                             }
                             else
@@ -971,28 +973,28 @@ namespace WindowsFormsApplication1.view
                             {
                                 // Same conversion and preview as the push path, after which a row
                                 // is appended to listView7 instead of sending.
-                                ctt = WangZhanCaiJi.rengWuLieBiaoZhuanHuan(this, s, fsy, patton, pageList, cd, pd).Trim();
+                                zhuanHuanText = WangZhanCaiJi.rengWuLieBiaoZhuanHuan(this, s, links, itemId, pageList, xinxiText, rowNo).Trim();
                                 if (this.textBox5.Text!="")
                                 {
-                                    ctt = ctt + Environment.NewLine + this.textBox5.Text;
+                                    zhuanHuanText = zhuanHuanText + Environment.NewLine + this.textBox5.Text;
                                 }
                                 if (tsType.ToString() == "yhq")
                                 {
-                                    this.textBox1.Text = ctt;
+                                    this.textBox1.Text = zhuanHuanText;
                                 }
                                 else
                                 {
-                                    this.textBox34.Text = ctt;
+                                    this.textBox34.Text = zhuanHuanText;
                                 }                               
                                 label30.Text = "》》》淘客链接转换完毕。。。。";
                                 label30.Text = "》》》正在添加到任务列表。。。。";
                                 ListViewItem p = new ListViewItem();
                                 // The row number is the current count plus one, so the fourth task
                                 // gets "4". The columns are the number, the text, the source label
-                                // zx, the status 未发送 and the image result tu.
+                                // laiYuan, the status 未发送 and the image result tu.
                                 p.Text = (listView7.Items.Count + 1).ToString();
-                                p.SubItems.Add(ctt);
-                                p.SubItems.Add(zx);
+                                p.SubItems.Add(zhuanHuanText);
+                                p.SubItems.Add(laiYuan);
                                 p.SubItems.Add("未发送");
                                 p.SubItems.Add(tu);
                                 this.listView7.Items.Add(p);
@@ -1043,12 +1045,12 @@ namespace WindowsFormsApplication1.view
         }
 
         /// <summary>
-        /// Lets only digits and backspace (character 8) into textBox4. Every other typed character
+        /// Lets only digits and backspace into textBox4. Every other typed character
         /// is marked handled and dropped.
         /// </summary>
         private void textBox4_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar != 8 && !char.IsDigit(e.KeyChar))
+            if (e.KeyChar != (char)Keys.Back && !char.IsDigit(e.KeyChar))
             {
                 e.Handled = true;
             }

@@ -62,19 +62,19 @@ namespace WindowsFormsApplication1.view {
                     Thread.Sleep(2500);
                     // Row text is read as a 1-based position in meiri, so text "3" selects
                     // meiri[2]; text that is not a number throws here on the worker thread.
-                    int ii = Convert.ToInt32(this.ct.doubleBufferListView4.Items[i].Text);
+                    int index = Convert.ToInt32(this.ct.doubleBufferListView4.Items[i].Text);
                     // Indexes 0 and 1 reuse the stored coupon and product links; every other index
                     // re-fetches both from the product link through getDaTaoKeyhqurl.
                     if (this.ct.skinComboBox2.SelectedIndex == 0) {
-                        url = new string[] { meiri[ii - 1].Yhqurl, meiri[ii - 1].Spurl };
+                        url = new string[] { meiri[index - 1].Yhqurl, meiri[index - 1].Spurl };
                     } else if (this.ct.skinComboBox2.SelectedIndex == 1) {
-                        url = new String[] { meiri[ii - 1].Yhqurl, meiri[ii - 1].Spurl };
+                        url = new String[] { meiri[index - 1].Yhqurl, meiri[index - 1].Spurl };
                     } else if (this.ct.skinComboBox2.SelectedIndex == 2) {
-                        url = yhqcjModel.getDaTaoKeyhqurl(meiri[ii - 1].Spurl);
+                        url = yhqcjModel.getDaTaoKeyhqurl(meiri[index - 1].Spurl);
                     } else if (this.ct.skinComboBox2.SelectedIndex == 3) {
-                        url = yhqcjModel.getDaTaoKeyhqurl(meiri[ii - 1].Spurl);
+                        url = yhqcjModel.getDaTaoKeyhqurl(meiri[index - 1].Spurl);
                     } else {
-                        url = yhqcjModel.getDaTaoKeyhqurl(meiri[ii - 1].Spurl);
+                        url = yhqcjModel.getDaTaoKeyhqurl(meiri[index - 1].Spurl);
                     }
                     // A first element of "false" marks a coupon reported as used up or delisted;
                     // the product is skipped and Maximum shrinks so the close check still lines
@@ -92,12 +92,12 @@ namespace WindowsFormsApplication1.view {
                     }
                     // Message text is the name, original and after-coupon prices, coupon link and
                     // product link, each on its own line.
-                    StringBuilder titleFX = new StringBuilder(meiri[ii - 1].Spname);
+                    StringBuilder titleFX = new StringBuilder(meiri[index - 1].Spname);
                     titleFX.Append(Environment.NewLine);
                     titleFX.Append("原价：");
-                    titleFX.Append(meiri[ii - 1].Spyuanjia);
+                    titleFX.Append(meiri[index - 1].Spyuanjia);
                     titleFX.Append("  卷后：");
-                    titleFX.Append(meiri[ii - 1].Spjuanhou);
+                    titleFX.Append(meiri[index - 1].Spjuanhou);
                     titleFX.Append(Environment.NewLine);
                     titleFX.Append("领卷链接：");
                     titleFX.Append(url[0]);
@@ -109,16 +109,16 @@ namespace WindowsFormsApplication1.view {
                     Invoke(new Action(() => this.ct.label30.Text = "》》》正在转换淘客链接。。。。"));
                     // Image URL is resolved up front and stored in the fifth column of the queued
                     // row.
-                    String imgurl = yhqcjModel.getImage(meiri[ii - 1].Imgurl);
-                    JObject json1;
+                    String imgurl = yhqcjModel.getImage(meiri[index - 1].Imgurl);
+                    JObject pageList;
                     // The number taken from the product link is the key for both the search lookup
                     // and the coupon check below.
-                    string zizhuaglianjie = CaijiEntity.getUrlNumber(url[1]);
+                    string itemId = CaijiEntity.getUrlNumber(url[1]);
                     // Any exception, whether from the lookup or from parsing its reply, is treated
                     // as an invalid or unlisted product.
                     try {
-                        json1 = JObject.Parse(CaijiEntity.getChaoJiSouSuo(zizhuaglianjie, ct._tb_token_));
-                    } catch (Exception ex1) {
+                        pageList = JObject.Parse(CaijiEntity.getChaoJiSouSuo(itemId, ct._tb_token_));
+                    } catch (Exception) {
                         Invoke(new Action(() => {
                             this.label2.Text = "此商品无效或没有加入淘宝联盟。";
                             this.ct.label30.Text = "》》》此商品无效或没有加入淘宝联盟。";
@@ -130,7 +130,7 @@ namespace WindowsFormsApplication1.view {
                     }
                     // An empty pageList in the reply means the search found nothing, handled the
                     // same way as a failed lookup.
-                    if (json1["data"]["pageList"].ToString() == "") {
+                    if (pageList["data"]["pageList"].ToString() == "") {
                         Invoke(new Action(() => {
                             this.label2.Text = "此商品无效或没有加入淘宝联盟。";
                             this.ct.label30.Text = "》》》此商品无效或没有加入淘宝联盟。";
@@ -142,7 +142,7 @@ namespace WindowsFormsApplication1.view {
                     }
                     // ifYouHuiQuan is evaluated first, so it is always called, but its false
                     // result only skips the product when skinCheckBox2 is checked.
-                    if(CaijiEntity.ifYouHuiQuan(url[0],zizhuaglianjie, ct.tboTuiGuangWeiId.Text) == false&& ct.skinCheckBox2.Checked) {
+                    if(CaijiEntity.ifYouHuiQuan(url[0],itemId, ct.tboTuiGuangWeiId.Text) == false&& ct.skinCheckBox2.Checked) {
                         Invoke(new Action(() => {
                             this.label2.Text = "优惠券链接失效。";
                             this.ct.label30.Text = "》》》此商品优惠券失效。";
@@ -156,7 +156,7 @@ namespace WindowsFormsApplication1.view {
                     // Without cookies a message box is shown for this product instead of queuing
                     // it, yet the counters and progress below still advance.
                     if (ct.cookies != null) {
-                        dst = WangZhanCaiJi.rengWuLieBiaoZhuanHuan(ct, meiri, url, zizhuaglianjie, json1, dsttitle, ii);
+                        dst = WangZhanCaiJi.rengWuLieBiaoZhuanHuan(ct, meiri, url, itemId, pageList, dsttitle, index);
                         // Text in textBox5 is appended as an extra final line to every queued
                         // message.
                         if (this.ct.textBox5.Text != "") {
@@ -204,7 +204,7 @@ namespace WindowsFormsApplication1.view {
         /// </summary>
         public void setYouHuiRenWuList() {
             Invoke(new Action(() => this.skinProgressBar1.Maximum = this.ct.yhqcjlist.CheckedItems.Count));
-            List<yhqsp> meiri = this.ct.getyhsp;
+            List<yhqsp> yhq = this.ct.getyhsp;
             String[] url;//[0]领券链接  [1]商品链接
             String dsttitle, dst;
             int j = 1;
@@ -212,18 +212,18 @@ namespace WindowsFormsApplication1.view {
                 if (this.ct.yhqcjlist.Items[i].Checked) {
                     Invoke(new Action(() => this.label2.Text = "正在转换第" + j + "条商品，一共有" + this.ct.yhqcjlist.CheckedItems.Count + "条商品"));
                     Thread.Sleep(2500);
-                    int ii = Convert.ToInt32(this.ct.yhqcjlist.Items[i].Text);
+                    int index = Convert.ToInt32(this.ct.yhqcjlist.Items[i].Text);
                     // Index 0 and any index above 1 use the stored links and append SpXiangXiMsg
                     // after the product link; index 1 re-fetches links through getDaTaoKeyhqurl
                     // and leaves SpXiangXiMsg out.
                     if (this.ct.comboBox3.SelectedIndex == 0) {
-                        StringBuilder titleFX = new StringBuilder(meiri[ii - 1].Spname);
-                        url = new string[] { meiri[ii - 1].Yhqurl, meiri[ii - 1].Spurl };
+                        StringBuilder titleFX = new StringBuilder(yhq[index - 1].Spname);
+                        url = new string[] { yhq[index - 1].Yhqurl, yhq[index - 1].Spurl };
                         titleFX.Append(Environment.NewLine);
                         titleFX.Append("原价：");
-                        titleFX.Append(meiri[ii - 1].Spyuanjia);
+                        titleFX.Append(yhq[index - 1].Spyuanjia);
                         titleFX.Append("  卷后：");
-                        titleFX.Append(meiri[ii - 1].Spjuanhou);
+                        titleFX.Append(yhq[index - 1].Spjuanhou);
                         titleFX.Append(Environment.NewLine);
                         titleFX.Append("领卷链接：");
                         titleFX.Append(url[0]);
@@ -231,16 +231,16 @@ namespace WindowsFormsApplication1.view {
                         titleFX.Append("抢购地址：");
                         titleFX.Append(url[1]);
                         titleFX.Append(Environment.NewLine);
-                        titleFX.Append(meiri[ii - 1].SpXiangXiMsg);
+                        titleFX.Append(yhq[index - 1].SpXiangXiMsg);
                         dsttitle = titleFX.ToString();
                     } else if (this.ct.comboBox3.SelectedIndex == 1) {
-                        url = yhqcjModel.getDaTaoKeyhqurl(meiri[ii - 1].Spurl);
-                        StringBuilder titleFX = new StringBuilder(meiri[ii - 1].Spname);
+                        url = yhqcjModel.getDaTaoKeyhqurl(yhq[index - 1].Spurl);
+                        StringBuilder titleFX = new StringBuilder(yhq[index - 1].Spname);
                         titleFX.Append(Environment.NewLine);
                         titleFX.Append("原价：");
-                        titleFX.Append(meiri[ii - 1].Spyuanjia);
+                        titleFX.Append(yhq[index - 1].Spyuanjia);
                         titleFX.Append("  卷后：");
-                        titleFX.Append(meiri[ii - 1].Spjuanhou);
+                        titleFX.Append(yhq[index - 1].Spjuanhou);
                         titleFX.Append(Environment.NewLine);
                         titleFX.Append("领卷链接：");
                         titleFX.Append(url[0]);
@@ -249,13 +249,13 @@ namespace WindowsFormsApplication1.view {
                         titleFX.Append(url[1]);
                         dsttitle = titleFX.ToString();
                     } else {
-                        url = new string[] { meiri[ii - 1].Yhqurl, meiri[ii - 1].Spurl };
-                        StringBuilder titleFX = new StringBuilder(meiri[ii - 1].Spname);
+                        url = new string[] { yhq[index - 1].Yhqurl, yhq[index - 1].Spurl };
+                        StringBuilder titleFX = new StringBuilder(yhq[index - 1].Spname);
                         titleFX.Append(Environment.NewLine);
                         titleFX.Append("原价：");
-                        titleFX.Append(meiri[ii - 1].Spyuanjia);
+                        titleFX.Append(yhq[index - 1].Spyuanjia);
                         titleFX.Append("  卷后：");
-                        titleFX.Append(meiri[ii - 1].Spjuanhou);
+                        titleFX.Append(yhq[index - 1].Spjuanhou);
                         titleFX.Append(Environment.NewLine);
                         titleFX.Append("领卷链接：");
                         titleFX.Append(url[0]);
@@ -263,7 +263,7 @@ namespace WindowsFormsApplication1.view {
                         titleFX.Append("抢购地址：");
                         titleFX.Append(url[1]);
                         titleFX.Append(Environment.NewLine);
-                        titleFX.Append(meiri[ii - 1].SpXiangXiMsg);
+                        titleFX.Append(yhq[index - 1].SpXiangXiMsg);
                         dsttitle = titleFX.ToString();
                     }
                     // From here the checks, skips and queuing match setRenWuList step for step.
@@ -278,12 +278,12 @@ namespace WindowsFormsApplication1.view {
                         continue;
                     }
                     Invoke(new Action(() => this.ct.label30.Text = "》》》正在转换淘客链接。。。。"));
-                    String imgurl = yhqcjModel.getImage(meiri[ii - 1].Imgurl);
-                    JObject json1;
-                    string zizhuaglianjie = CaijiEntity.getUrlNumber(url[1]);
+                    String imgurl = yhqcjModel.getImage(yhq[index - 1].Imgurl);
+                    JObject pageList;
+                    string itemId = CaijiEntity.getUrlNumber(url[1]);
                     try {
-                        json1 = JObject.Parse(CaijiEntity.getChaoJiSouSuo(zizhuaglianjie, ct._tb_token_));
-                    } catch (Exception ex1) {
+                        pageList = JObject.Parse(CaijiEntity.getChaoJiSouSuo(itemId, ct._tb_token_));
+                    } catch (Exception) {
                         Invoke(new Action(() => {
                             this.label2.Text = "此商品无效或没有加入淘宝联盟。";
                             this.ct.label30.Text = "》》》此商品无效或没有加入淘宝联盟。";
@@ -293,7 +293,7 @@ namespace WindowsFormsApplication1.view {
                         Thread.Sleep(1000);
                         continue;
                     }
-                    if (json1["data"]["pageList"].ToString() == "") {
+                    if (pageList["data"]["pageList"].ToString() == "") {
                         Invoke(new Action(() => {
                             this.label2.Text = "此商品无效或没有加入淘宝联盟。";
                             this.ct.label30.Text = "》》》此商品无效或没有加入淘宝联盟。";
@@ -305,7 +305,7 @@ namespace WindowsFormsApplication1.view {
                     }
                     // As in setRenWuList, the coupon check only rejects the product while
                     // skinCheckBox2 is checked.
-                    if (CaijiEntity.ifYouHuiQuan(url[0], zizhuaglianjie, ct.tboTuiGuangWeiId.Text) == false && ct.skinCheckBox2.Checked) {
+                    if (CaijiEntity.ifYouHuiQuan(url[0], itemId, ct.tboTuiGuangWeiId.Text) == false && ct.skinCheckBox2.Checked) {
                         Invoke(new Action(() => {
                             this.label2.Text = "优惠券链接失效。";
                             this.ct.label30.Text = "》》》此商品优惠券失效。";
@@ -317,7 +317,7 @@ namespace WindowsFormsApplication1.view {
                     }
                     Invoke(new Action(() => this.label2.Text = "第" + j + "条商品转换成功准备添加到任务列表"));
                     if (ct.cookies != null) {
-                        dst = WangZhanCaiJi.rengWuLieBiaoZhuanHuan(ct, meiri, url, zizhuaglianjie, json1, dsttitle, ii);
+                        dst = WangZhanCaiJi.rengWuLieBiaoZhuanHuan(ct, yhq, url, itemId, pageList, dsttitle, index);
                         if (this.ct.textBox5.Text != "") {
                             dst = dst + Environment.NewLine + this.ct.textBox5.Text;
                         }
