@@ -89,8 +89,8 @@ public class ConversionTests
         Assert.Contains(Sc + "t/520000000002/" + pid, s.On(() => s.Form.listView7.Items[n].SubItems[1].Text));
     }
 
-    // Sent with the group's own ad zone; queQiaoHouFaSong took the token's title from the next row
-    // and threw on the last one.
+    // 立即推送 on the last 鹊桥 row sends that row's link, converted with the group's own ad zone,
+    // with its token line.
     [Fact]
     public void QueQiaoPushSendsWithTheGroupsAdZoneFromTheLastRow()
     {

@@ -18,7 +18,7 @@ public class GroupTests
     const string G = "600000001";
     public GroupTests(Stand s) { this.s = s; }
 
-    bool F(string name) { return s.On(() => (bool)typeof(content).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(s.Form)); }
+    bool Flag(string name) { return s.On(() => (bool)typeof(content).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(s.Form)); }
     bool Idle() { return s.On(() => s.Form.threadTwo == null || !s.Form.threadTwo.IsAlive); }
     static string Deliver(string group, string qq, string msg, string img = "&img=1")
     {
@@ -30,9 +30,9 @@ public class GroupTests
     void StartCollection()
     {
         s.On(() => { var p = (TabPage)s.Form.listView2.Parent; ((TabControl)p.Parent).SelectedTab = p; });
-        if (!F("Connected")) s.Click("button12_Click");
+        if (!Flag("Connected")) s.Click("button12_Click");
         s.Click("button32_Click");
-        Assert.True(Stand.Wait(() => F("Connected")));
+        Assert.True(Stand.Wait(() => Flag("Connected")));
         if (s.On(() => s.Form.listView3.Items.Cast<ListViewItem>().All(r => r.SubItems[1].Text != G)))
         {
             s.Click("button1_Click");
@@ -40,7 +40,7 @@ public class GroupTests
             s.On(() => s.Form.listView2.Items.Cast<ListViewItem>().First(r => r.SubItems[2].Text == G).Selected = true);
             s.Menu("addCaiJiQun_ItemClicked", "添加到采集群");
         }
-        if (!F("caijiOpen")) s.Click("button4_Click");
+        if (!Flag("caijiOpen")) s.Click("button4_Click");
     }
 
     [Fact]
@@ -58,7 +58,7 @@ public class GroupTests
         s.Menu("deleteCaiJiQun_ItemClicked", "删除采集群");
         Assert.Equal(0, s.On(() => s.Form.listView3.Items.Count));
         s.Click("button4_Click");
-        Assert.False(F("caijiOpen"));
+        Assert.False(Flag("caijiOpen"));
     }
 
     [Fact]
@@ -102,7 +102,7 @@ public class GroupTests
         }
         finally
         {
-            if (F("urlZhuanHuan")) s.Click("button3_Click");
+            if (Flag("urlZhuanHuan")) s.Click("button3_Click");
             s.On(() => { var f = s.Form; f.checkBox4.Checked = f.checkBox2.Checked = f.skinCheckBox2.Checked = false; f.textBox6.Text = "0"; f.textBox29.Text = "60"; f.textBox8.Text = "0"; });
         }
     }
@@ -184,7 +184,7 @@ public class GroupTests
     public void CollectingBeforeLoginPromptsAndFreesTheWorker()
     {
         StartCollection();
-        Assert.True(Stand.Wait(() => !F("qunCaiJiFaSong") && Idle()));
+        Assert.True(Stand.Wait(() => !Flag("qunCaiJiFaSong") && Idle()));
         bool was = s.On(() => s.Form.type);
         s.On(() => s.Form.type = false);
         try
@@ -192,7 +192,7 @@ public class GroupTests
             lock (s.Prompts) s.Prompts.Clear();
             Deliver(G, "10004", "先采集后登录");
             Assert.True(Stand.Wait(() => s.Prompts.ToList().Any(p => p.Contains("请登录阿里妈妈否则无法转换连接"))));
-            Assert.True(Stand.Wait(() => !F("qunCaiJiFaSong")));
+            Assert.True(Stand.Wait(() => !Flag("qunCaiJiFaSong")));
         }
         finally { s.On(() => s.Form.type = was); }
     }

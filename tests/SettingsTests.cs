@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.Windows.Forms;
 using WindowsFormsApplication1.view;
 using Xunit;
 

@@ -106,7 +106,7 @@ public class Stand : IDisposable
         return done();
     }
 
-    /// <summary>A GET or POST to the stand-in server's own control endpoints.</summary>
+    /// <summary>A GET to the stand-in server's own control endpoints.</summary>
     public static string Get(string path)
     {
         using (var w = new WebClient { Encoding = System.Text.Encoding.UTF8, Proxy = null }) return w.DownloadString("http://127.0.0.1:8888" + path);

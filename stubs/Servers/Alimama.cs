@@ -15,11 +15,11 @@ static class Alimama
         var acc = Cat.Login(c);
         var id = Cat.IdOf(c.Q("auctionid") + c.Q("itemId"));
         var item = Cat.Find(id);
-        bool ok = acc != null;
+        bool loggedIn = acc != null;
         switch (c.Request.Path.Value)
         {
             case "/common/getUnionPubContextInfo.json":
-                return c.Json(new { data = ok ? (object)new { acc.memberid, acc.mmNick } : new { noLogin = true } });
+                return c.Json(new { data = loggedIn ? (object)new { acc.memberid, acc.mmNick } : new { noLogin = true } });
             case "/common/adzone/adzoneManage.json":
                 return c.Json(new { data = new { pagelist = Zones(acc) } });
             case "/items/search.json":
@@ -28,7 +28,7 @@ static class Alimama
                 return Search(c, "", true);
             case "/common/code/getAuctionCode.json":
                 {
-                    var pid = ok ? Pid(acc, c.Q("siteid"), c.Q("adzoneid")) : null;
+                    var pid = loggedIn ? Pid(acc, c.Q("siteid"), c.Q("adzoneid")) : null;
                     if (pid == null || item == null || !item.inAlliance) return c.Json(new { data = NoConv });
                     var link = $"http://s.click.taobao.com/t/{item.id}/{pid}";
                     var clink = item.Live ? $"http://s.click.taobao.com/q/{item.id}/{item.coupon.activityId}/{pid}" : null;
@@ -38,7 +38,7 @@ static class Alimama
                 {
                     var u = c.Q("promotionURL");
                     string P(string k) => Regex.Match(u, "[?&]" + k + @"=([^&#]*)").Groups[1].Value;
-                    var pid = !ok ? null : c.Q("pid") != "" ? c.Q("pid") : Pid(acc, c.Q("siteid"), c.Q("adzoneid")) ?? P("pid");
+                    var pid = !loggedIn ? null : c.Q("pid") != "" ? c.Q("pid") : Pid(acc, c.Q("siteid"), c.Q("adzoneid")) ?? P("pid");
                     var it = Cat.Find(P("itemId"));
                     if (pid == null || !Regex.IsMatch(pid, @"^mm_\d+_\d+_\d+$") || it == null || !it.inAlliance || it.coupon?.activityId != P("activityId"))
                         return c.Json(new { data = new { shortLinkUrl = "", taoToken = "" } });
@@ -48,7 +48,7 @@ static class Alimama
             case "/pubauc/getCommonCampaignByItemId.json":
                 {
                     var l = new List<object>();
-                    if (ok && item != null && item.inAlliance)
+                    if (loggedIn && item != null && item.inAlliance)
                     {
                         long camp = (long.Parse(item.id[^6..]) + 300000) * 10, keeper = Cat.Num(item.nick);
                         l.Add(new { CampaignID = camp + 1, ShopKeeperID = keeper, commissionRate = Cat.F2(item.tkRate) + " %", Exist = false });
@@ -62,7 +62,7 @@ static class Alimama
             case "/report/getTbkPaymentDetails.json":
                 return c.Bytes(Report(acc, c.Q("startTime"), c.Q("endTime")), "application/vnd.ms-excel", "report.xls");
             case "/coupon/qq/export.json":
-                return c.Bytes(Export(ok ? Pid(acc, c.Q("siteId"), c.Q("adzoneId")) : null), "application/vnd.ms-excel", "LMQD.xls");
+                return c.Bytes(Export(loggedIn ? Pid(acc, c.Q("siteId"), c.Q("adzoneId")) : null), "application/vnd.ms-excel", "LMQD.xls");
         }
         return c.NotFound();
     }

@@ -38,7 +38,7 @@ static class Robot
     static async Task Deliver(HttpContext c)
     {
         string g = c.Q("group"), qq = c.Q("qq") == "" ? "10000" : c.Q("qq"), msg = c.Q("msg"), name = null;
-        if (g == "") { c.Response.StatusCode = 400; await c.Json(new { ok = false, error = "group= is required" }); return; }
+        if (g == "") { c.Response.StatusCode = StatusCodes.Status400BadRequest; await c.Json(new { ok = false, error = "group= is required" }); return; }
         if (c.Q("img") == "1")
         {
             name = Guid.NewGuid().ToString("N").ToUpperInvariant();

@@ -31,13 +31,12 @@ namespace Top.Api
 
     public class DefaultTopClient : ITopClient
     {
-        private readonly string serverUrl, appKey, appSecret, format;
+        private readonly string serverUrl, appKey, format;
 
         public DefaultTopClient(string serverUrl, string appKey, string appSecret, string format)
         {
             this.serverUrl = serverUrl;
             this.appKey = appKey;
-            this.appSecret = appSecret;
             this.format = format;
         }
 
@@ -53,7 +52,7 @@ namespace Top.Api
             foreach (var kv in form)
                 body.Append(body.Length == 0 ? "" : "&").Append(kv.Key).Append('=').Append(Uri.EscapeDataString(kv.Value ?? ""));
             T rsp = new T();
-            var req = (HttpWebRequest)WebRequest.Create(serverUrl);
+            var req = WebRequest.Create(serverUrl);
             req.Method = "POST";
             req.ContentType = "application/x-www-form-urlencoded;charset=utf-8";
             byte[] data = Encoding.UTF8.GetBytes(body.ToString());
