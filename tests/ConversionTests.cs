@@ -35,7 +35,7 @@ public class ConversionTests
     [Fact]
     public void LoginWindowRefusesAnUnknownCookieAndListsTheAdZones()
     {
-        var lm = s.On(() => { var f = new louginalmm { o = s.Form }; f.Show(); f.textBox1.Text = "cookie2=nobody; _tb_token_=x"; f.button1.PerformClick(); return f; });
+        var lm = s.On(() => { var f = new louginalmm { ct = s.Form }; f.Show(); f.textBox1.Text = "cookie2=nobody; _tb_token_=x"; f.button1.PerformClick(); return f; });
         Assert.Contains(s.Prompts, p => p.Contains("登录失败"));
         Assert.True(s.On(() => lm.Visible));
         s.On(() => { lm.textBox1.Text = "cookie2=stub-login-1; _tb_token_=tok1;"; lm.button1.PerformClick(); });
@@ -45,7 +45,7 @@ public class ConversionTests
         s.On(() => s.Form.cboTuiGuangWeiName.SelectedIndex = 2);
         Assert.Equal("mm_12345678_111_2223", s.On(() => s.Form.tboTuiGuangWeiId.Text));
         // an expired login opens the window from a worker thread
-        new System.Threading.Thread(() => new louginalmm { o = s.Form }.Show()).Start();
+        new System.Threading.Thread(() => new louginalmm { ct = s.Form }.Show()).Start();
         Assert.True(Stand.Wait(() => s.On(() => Application.OpenForms.OfType<louginalmm>().Any(f => f.Visible))));
         s.On(() => Application.OpenForms.OfType<louginalmm>().ToList().ForEach(f => f.Close()));
         // a cookie value with '=' of its own is sent whole

@@ -185,8 +185,8 @@ public class GroupTests
     {
         StartCollection();
         Assert.True(Stand.Wait(() => !Flag("qunCaiJiFaSong") && Idle()));
-        bool was = s.On(() => s.Form.type);
-        s.On(() => s.Form.type = false);
+        bool was = s.On(() => s.Form.isLoggedIn);
+        s.On(() => s.Form.isLoggedIn = false);
         try
         {
             lock (s.Prompts) s.Prompts.Clear();
@@ -194,6 +194,6 @@ public class GroupTests
             Assert.True(Stand.Wait(() => s.Prompts.ToList().Any(p => p.Contains("请登录阿里妈妈否则无法转换连接"))));
             Assert.True(Stand.Wait(() => !Flag("qunCaiJiFaSong")));
         }
-        finally { s.On(() => s.Form.type = was); }
+        finally { s.On(() => s.Form.isLoggedIn = was); }
     }
 }

@@ -97,7 +97,7 @@ public class Stand : IDisposable
     public void Menu(string handler, string text) { Click(handler, new ToolStripItemClickedEventArgs(new ToolStripMenuItem(text))); }
 
     /// <summary>Logs in to Alimama with the stand-in's account, unless logged in.</summary>
-    public void Login() { if (!On(() => Form.type)) On(() => Form.login("cookie2=stub-login-1; _tb_token_=tok1")); }
+    public void Login() { if (!On(() => Form.isLoggedIn)) On(() => Form.login("cookie2=stub-login-1; _tb_token_=tok1")); }
 
     /// <summary>Waits until the condition holds, at most the given seconds.</summary>
     public static bool Wait(Func<bool> done, int seconds = 20)

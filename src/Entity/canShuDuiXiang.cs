@@ -8,19 +8,19 @@ namespace WindowsFormsApplication1.Entity
 {
     class canShuDuiXiang
     {
-        private string swtichLianMeng;
+        private string switchLianMeng;
         private content conts;
 
-        public string SwtichLianMeng
+        public string SwitchLianMeng
         {
             get
             {
-                return swtichLianMeng;
+                return switchLianMeng;
             }
 
             set
             {
-                swtichLianMeng = value;
+                switchLianMeng = value;
             }
         }
 

@@ -2,7 +2,7 @@
  * Takes one picked product from the form's lianMeng list and checks its coupon. It then either
  * sends the converted promo text and picture to the chosen groups or queues them as a row in the
  * task list. All reads and writes go through the form in the canShuDuiXiang it receives, whose
- * SwtichLianMeng text picks the branch.
+ * SwitchLianMeng text picks the branch.
  */
 using Newtonsoft.Json.Linq;
 using System;
@@ -45,7 +45,7 @@ namespace WindowsFormsApplication1.FaSongZhuanHuan
 			}
 			else
 			{
-				switch (cs.SwtichLianMeng)
+				switch (cs.SwitchLianMeng)
 				{
 					case "转换发送":
 						cs.Conts.label30.Text = "》》》正在转换淘客链接。。。。";

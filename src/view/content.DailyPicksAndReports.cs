@@ -261,13 +261,13 @@ namespace WindowsFormsApplication1.view
         }
 
         /// <summary>
-        /// Both menu entries need the login flag type and then a live session. The
+        /// Both menu entries need the login flag isLoggedIn and then a live session. The
         /// context-info JSON is fetched with the stored cookies, and a missing data.memberid is treated as
         /// expired, which opens the login window with this form passed as its owner reference.
         /// </summary>
         private void meiRiJingXuan_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            if (!type)
+            if (!isLoggedIn)
             {
                 MessageBox.Show("请登录阿里妈妈账号", "提示");
                 return;
@@ -281,7 +281,7 @@ namespace WindowsFormsApplication1.view
             {
                 MessageBox.Show("登录失效请重新登录", "提示");
                 louginalmm lou = new louginalmm();
-                lou.o = this;
+                lou.ct = this;
                 lou.Show();
             }
             else if (e.ClickedItem.Text.Equals("推送此单"))
@@ -406,7 +406,7 @@ namespace WindowsFormsApplication1.view
         /// </summary>
         private void skinButton2_Click(object sender, EventArgs e)
         {
-            if (type)
+            if (isLoggedIn)
             {
                 label30.Text = "》》》正在下载订单报表。。";
                 String url = "http://pub.alimama.com/report/getTbkPaymentDetails.json?spm=a219t.7664554.1998457203.56.iF8y9H&queryType=1&payStatus=&DownloadID=DOWNLOAD_REPORT_INCOME_NEW&startTime="
@@ -690,7 +690,7 @@ namespace WindowsFormsApplication1.view
         /// </summary>
         private void skinButton3_Click(object sender, EventArgs e)
         {
-            if (type)
+            if (isLoggedIn)
             {
                 threadTwo = new Thread(new ParameterizedThreadStart(CaijiEntity.qingDanXiaZai));
                 threadTwo.Start(this);
@@ -861,7 +861,7 @@ namespace WindowsFormsApplication1.view
         /// </summary>
         private void lianMengYouJian_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
         {
-            if (!type)
+            if (!isLoggedIn)
             {
                 MessageBox.Show("请登录阿里妈妈！", "提示");
                 return;
@@ -872,14 +872,14 @@ namespace WindowsFormsApplication1.view
             {
                 MessageBox.Show("登录失效请重新登录", "提示");
                 louginalmm lou = new louginalmm();
-                lou.o = this;
+                lou.ct = this;
                 lou.Show();
                 return;
             }
             if (doubleBufferListView6.SelectedIndices.Count > 0)
             {
                 canShuDuiXiang cs = new canShuDuiXiang();
-                cs.SwtichLianMeng = e.ClickedItem.ToString();
+                cs.SwitchLianMeng = e.ClickedItem.ToString();
                 cs.Conts = this;
                 threadTwo = new Thread(faSongZhuan.senMsgLianMeng);
                 if (skinRadioButton1.Checked)

@@ -24,7 +24,7 @@ namespace WindowsFormsApplication1.view
 
         // ---- Alimama login (set by login/getpid) ----
         /// <summary>Logged in to Alimama.</summary>
-        public bool type = false;
+        public bool isLoggedIn = false;
         /// <summary>Alimama cookie string; null means not logged in.</summary>
         public string cookies = null;
         public string _tb_token_ = null;
@@ -49,8 +49,8 @@ namespace WindowsFormsApplication1.view
         private bool isLiJiFaSong = false;
         /// <summary>Task-list sending not paused; button13 starts as "暂停发送".</summary>
         private bool btnFaSong = true;
-        private bool isTirme = false;
-        private int listCount = 0;
+        private bool isTimer = false;
+        private int listIndex = 0;
         private int listLunCi = 0;
         private bool mryhss = false;
         /// <summary>Caption of the menu item that started senYhqFaSong.</summary>

@@ -3,7 +3,7 @@
  * opened by button12_Click receives robot messages as JSON. Group lists go into listView5 or to
  * DaoGouLei.getWeiXinQun, and, depending on toggles, messages from chosen groups go to collection,
  * command or mute handlers. login reads _tb_token_ from a cookie string, checks the account and
- * loads ad-zone names through getpid, setting the type flag that most actions check.
+ * loads ad-zone names through getpid, setting the isLoggedIn flag that most actions check.
  * senYhqFaSong builds message text for a selected item on the threadTwo worker and then pushes it
  * or queues it in listView7, while listviewAdd loops on its own worker as long as qunCaiJiFaSong
  * stays true.
@@ -88,7 +88,7 @@ namespace WindowsFormsApplication1.view
                                             JObject imgRequest = new JObject();
                                             imgRequest["type"] = "getImgUrl";
                                             imgRequest["fromGroup"] = listView3.Items[i].SubItems[1].Text;
-                                            imgRequest["img"] = WindowsFormsApplication1.CaiJi.CaijiEntity.updateQQimageUrl(json["msg"].ToString());
+                                            imgRequest["img"] = WindowsFormsApplication1.CaiJi.CaijiEntity.getQQimageName(json["msg"].ToString());
 
                                             CQLianJie.ws.Send(imgRequest.ToString());
 
@@ -186,14 +186,14 @@ namespace WindowsFormsApplication1.view
         }
               
         /// <summary>
-        /// Worker body. Without a logged-in affiliate account (type false) it shows a prompt,
+        /// Worker body. Without a logged-in affiliate account (isLoggedIn false) it shows a prompt,
         /// clears qunCaiJiFaSong so the next collected message starts a worker again, and returns.
         /// Otherwise it calls caiJiFaSong again and again until another thread sets
         /// qunCaiJiFaSong to false. The loop itself adds no delay between calls.
         /// </summary>
         public void listviewAdd()
         {
-            if (!type)
+            if (!isLoggedIn)
             {
                 MessageBox.Show("请登录阿里妈妈否则无法转换连接。", "提示");
                 qunCaiJiFaSong = false;
@@ -311,19 +311,19 @@ namespace WindowsFormsApplication1.view
         }
 
         /// <summary>
-        /// Opens the login window only when no account is logged in; when type is already true
-        /// the click does nothing. louginalmm gets this form in its o field.
+        /// Opens the login window only when no account is logged in; when isLoggedIn is already true
+        /// the click does nothing. louginalmm gets this form in its ct field.
         /// </summary>
         private void button6_Click(object sender, EventArgs e)
         {
-            if (type)
+            if (isLoggedIn)
             {
 
             }
             else
             {
                 louginalmm f = new louginalmm();
-                f.o = this;
+                f.ct = this;
                 f.Show();            
             }           
         }
@@ -332,7 +332,7 @@ namespace WindowsFormsApplication1.view
         /// Takes a raw cookie string, pulls out _tb_token_, stores the whole string in cookies and
         /// then checks the account with a context-info request. Example: "a=1; _tb_token_=xyz; b=2"
         /// splits on ';', the second piece's key trims to _tb_token_, and the token becomes "xyz".
-        /// On success it loads ad zones, shows the nick, sets type and returns the nick;
+        /// On success it loads ad zones, shows the nick, sets isLoggedIn and returns the nick;
         /// otherwise it returns the string "false".
         /// </summary>
         public string login(string cookieText)
@@ -357,11 +357,11 @@ namespace WindowsFormsApplication1.view
             // indexing into it throws and the exception goes to the caller.
             if (userInfo["data"]["memberid"]!=null)
             {
-                // getpid runs before type is set and relies on the cookies and _tb_token_
+                // getpid runs before isLoggedIn is set and relies on the cookies and _tb_token_
                 // assigned just above.
                 getpid();
                 this.textBox2.Text = userInfo["data"]["mmNick"].ToString();
-                type = true;
+                isLoggedIn = true;
                 return userInfo["data"]["mmNick"].ToString();
             }
             return "false";
@@ -404,7 +404,7 @@ namespace WindowsFormsApplication1.view
         /// </summary>
         private void button7_Click(object sender, EventArgs e)
         {
-            if (type)
+            if (isLoggedIn)
             {
                 this.cboTuiGuangWeiName.Items.Clear();
                 while (this.skinComboBox4.Items.Count > 1) this.skinComboBox4.Items.RemoveAt(1);
@@ -502,7 +502,7 @@ namespace WindowsFormsApplication1.view
         /// </summary>
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
-            if (type)
+            if (isLoggedIn)
             {
 
             }
@@ -636,7 +636,7 @@ namespace WindowsFormsApplication1.view
                     {
                         MessageBox.Show("登录失效请重新登录", "提示");
                         louginalmm f = new louginalmm();
-                        f.o = this;
+                        f.ct = this;
                         f.Show();
                     }
                     else
@@ -923,7 +923,7 @@ namespace WindowsFormsApplication1.view
                                     return;
                                 }
                             }
-                            if (type)
+                            if (isLoggedIn)
                             {
                                 // With skinCheckBox1 checked, everything goes to a WangZhanCaiJi
                                 // push helper chosen by the same radio button. With it unchecked,
@@ -969,7 +969,7 @@ namespace WindowsFormsApplication1.view
                             }
                             break;
                         case "添加到任务列表":
-                            if (type)
+                            if (isLoggedIn)
                             {
                                 // Same conversion and preview as the push path, after which a row
                                 // is appended to listView7 instead of sending.

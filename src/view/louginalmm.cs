@@ -10,7 +10,7 @@ namespace WindowsFormsApplication1.view {
         /// <summary>
         /// The main form; set by the caller after construction.
         /// </summary>
-        public content o;
+        public content ct;
 
         public louginalmm() {
             InitializeComponent();
@@ -21,8 +21,8 @@ namespace WindowsFormsApplication1.view {
         /// main form's thread.
         /// </summary>
         public new void Show() {
-            if (o != null && o.InvokeRequired) {
-                o.BeginInvoke(new Action(() => base.Show()));
+            if (ct != null && ct.InvokeRequired) {
+                ct.BeginInvoke(new Action(() => base.Show()));
             } else {
                 base.Show();
             }
@@ -31,7 +31,7 @@ namespace WindowsFormsApplication1.view {
         private void button1_Click(object sender, EventArgs e) {
             string nick = "false";
             try {
-                nick = o.login(textBox1.Text.Trim().TrimEnd(';'));
+                nick = ct.login(textBox1.Text.Trim().TrimEnd(';'));
             } catch (Exception) {
             }
             if (nick == "false") {
